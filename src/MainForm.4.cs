@@ -853,8 +853,6 @@ namespace IC_Manager_Ver_2
             return zeroLine.Substring(11);
         }
         public string[] msgAr;
-
-        public ManageDB mDB;
         #endregion
     }
 }

@@ -71,7 +71,6 @@ namespace IC_Manager_Ver_2
 
         public System.Data.DataTable uinfoDT;
         public string[] langAr;
-        public ManageDB mDB;
 
 
 

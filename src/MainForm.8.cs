@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Data;
 using System.Data.SQLite;
 using System.Linq;
-using PrintingSample;
 using System.IO;
 
 

@@ -307,7 +307,6 @@ namespace IC_Manager_Ver_2
             mlu_btn_delete.Text = langAr[55];
             mlu_btn_eventView.Text = langAr[52];
             mlu_btn_save.Text = langAr[54];
-            mlu_btn_seldelete.Text = langAr[61];
 
             //Event button 
             mle_btn_cardView.Text = langAr[53];
@@ -352,7 +351,6 @@ namespace IC_Manager_Ver_2
             jru_btn_delete.Text = langAr[55];
             jru_btn_eventView.Text = langAr[52];
             jru_btn_save.Text = langAr[54];
-            jru_btn_seldelete.Text = langAr[61];
 
             //Event button 
             jre_btn_cardView.Text = langAr[53];
@@ -461,10 +459,12 @@ namespace IC_Manager_Ver_2
                 i++;
             }
 
-            // The cancel and selection-delete buttons take their text from the message file at 62
-            // and 61, while the ML and JR pages take the same roles from langAr.
+            // The selection-delete buttons take their text from the message file at 61, as their
+            // handlers do when they reset it.
             iclu_btn_Cancle.Text = msgAr[62];
             iclu_btn_DeleteSel.Text = msgAr[61];
+            mlu_btn_seldelete.Text = msgAr[61];
+            jru_btn_seldelete.Text = msgAr[61];
         }
 
         private void initDialog() {
