@@ -9,7 +9,7 @@ namespace IC_Manager_Ver_2.Tests
     {
         public static string Create()
         {
-            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataBase");
+            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Shipped");
             string dir = Path.Combine(Path.GetTempPath(), "icm_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             foreach (string name in new[] { "icmv2.db", "adb.db", "mgmv2.db3" })
@@ -22,11 +22,14 @@ namespace IC_Manager_Ver_2.Tests
             return dir;
         }
 
-        public static void Exec(string con, string sql)
+        // Runs sql with its values as the parameters @p0, @p1, ...
+        public static void Exec(string con, string sql, params object[] values)
         {
             using (SQLiteConnection conn = new SQLiteConnection(con))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
                 cmd.ExecuteNonQuery();
             }
