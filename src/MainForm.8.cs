@@ -412,6 +412,9 @@ namespace IC_Manager_Ver_2
 
         private void icle_Serch()
         {
+            // Mono hands a removed current row's selection to rows still being removed, whose
+            // cells read null in SelectionChanged; both searches remove rows with no current one.
+            icle_grid_Event.CurrentCell = null;
             switch (iclu_combo.SelectedIndex)
             {
                 case 0:
@@ -428,6 +431,7 @@ namespace IC_Manager_Ver_2
 
         private void ente_Serch()
         {
+            ente_grid.CurrentCell = null;
             switch (ente_combo.SelectedIndex)
             {
                 case 0:
