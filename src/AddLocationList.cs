@@ -39,7 +39,6 @@ namespace IC_Manager_Ver_2
             | System.Windows.Forms.AnchorStyles.Right)));
             this.list_Location.FormattingEnabled = true;
             this.list_Location.IntegralHeight = false;
-            this.list_Location.ItemHeight = 12;
             this.list_Location.Location = new System.Drawing.Point(12, 12);
             this.list_Location.Name = "list_Location";
             this.list_Location.Size = new System.Drawing.Size(230, 240);
