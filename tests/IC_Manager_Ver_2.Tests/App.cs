@@ -19,6 +19,10 @@ namespace IC_Manager_Ver_2.Tests
         // other files beside the exe are put there too.
         public static void FreshDatabases()
         {
+            // The program leaves its language files open until their readers are finalized, and
+            // Mono refuses to overwrite a file this process still has open.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             string bin = AppDomain.CurrentDomain.BaseDirectory, home = Application.StartupPath;
             Directory.CreateDirectory(Path.Combine(home, "DataBase"));
             foreach (string f in Directory.GetFiles(Path.Combine(bin, "Shipped")))
