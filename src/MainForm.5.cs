@@ -603,7 +603,7 @@ namespace IC_Manager_Ver_2
                 // cell. A null result means the card is not registered, and the cell keeps its raw
                 // value.
                 ICMV2DataSet.userRow mluUserRow = mDB.user_GetUser(dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString());
-                if (mluUserRow != null)
+                if (mluUserRow != null && jru_datagrid.DataSource != null)
                 {
                     // The location comes from the lock-assignment grid's bound table, not from the
                     // database. DataSource must be a DataTable here, or the cast throws. An empty
