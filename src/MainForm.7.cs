@@ -110,10 +110,10 @@ namespace IC_Manager_Ver_2
 
             if (dce_grid.Rows.Count > 0)
             {
-                if (gNo > -1)
+                // Under Mono a search that deletes rows selects a row whose data is already gone
+                // (null cells); it is treated like no row.
+                if (gNo > -1 && dce_grid.Rows[gNo].Cells[2].Value != null)
                 {
-                    // Column 2 is read through Value rather than FormattedValue, so a null cell
-                    // here throws.
                     dce_text_idm.Text = dce_grid.Rows[gNo].Cells[2].Value.ToString();
                     dce_text_name.Text = dce_grid.Rows[gNo].Cells[4].FormattedValue.ToString();
                     dce_text_cname.Text = dce_grid.Rows[gNo].Cells[3].FormattedValue.ToString();
@@ -146,7 +146,7 @@ namespace IC_Manager_Ver_2
 
          if (jre_datagrid.Rows.Count > 0)
          {
-             if (gNo > -1)
+             if (gNo > -1 && jre_datagrid.Rows[gNo].Cells[2].Value != null)
              {
                  jre_text_idm.Text = jre_datagrid.Rows[gNo].Cells[2].Value.ToString();
                  jre_text_name.Text = jre_datagrid.Rows[gNo].Cells[4].FormattedValue.ToString();
@@ -183,7 +183,7 @@ namespace IC_Manager_Ver_2
 
          if (mle_datagrid.Rows.Count > 0)
          {
-             if (gNo > -1)
+             if (gNo > -1 && mle_datagrid.Rows[gNo].Cells[2].Value != null)
              {
                  mle_text_idm.Text = mle_datagrid.Rows[gNo].Cells[2].Value.ToString();
                  mle_text_name.Text = mle_datagrid.Rows[gNo].Cells[4].FormattedValue.ToString();
