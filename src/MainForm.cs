@@ -486,6 +486,10 @@ namespace IC_Manager_Ver_2
 
             jru_text_type.Items.Add(langAr[90]);
             jru_text_type.Items.Add(langAr[91]);
+            // Under Mono, picking the item that is still selected after Text = "" leaves the box
+            // blank, and saving then asks for a type again; the pick is written back.
+            mlu_text_type.SelectionChangeCommitted += (s, e) => mlu_text_type.Text = mlu_text_type.SelectedItem.ToString();
+            jru_text_type.SelectionChangeCommitted += (s, e) => jru_text_type.Text = jru_text_type.SelectedItem.ToString();
 
             // Each filter is a "label|pattern" pair. The first, combined filter lists all three
             // patterns, and two of the labels come from message entries 0 and 1.
