@@ -12,14 +12,6 @@ namespace IC_Manager_Ver_2.Tests
     [Collection("Database")]
     public class DeviceTests
     {
-        // The program never closes its language files; the last run's readers are finalized here
-        // so that App.FreshDatabases can overwrite the files.
-        public DeviceTests()
-        {
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-        }
-
         const string Idm1 = "01 02 03 04 05 06 07 08", Idm2 = "11 12 13 14 15 16 17 18", Idm3 = "21 22 23 24 25 26 27 28";
 
         // Building 1 with device 1 of the page's type: user 1 linked as master at 正面玄関,
