@@ -2,7 +2,8 @@
 // It holds only the members the program uses. Card frames come from a text file named by the
 // environment variable ICM_USB_FEED, one frame a line as hex bytes ("07 02 01 30 5C 01 3E 02").
 // A thread of its own follows the file, as a driver's read thread would: it raises
-// OnSpecifiedDeviceArrived once, then OnDataRecieved for every line appended to the file.
+// OnSpecifiedDeviceArrived once, then OnDataRecieved for every line appended to the file
+// while the program runs.
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -64,7 +65,8 @@ namespace UsbLibrary
 
         private void Follow(string feed)
         {
-            long read = 0;
+            // Lines already in the file were read before the program started; only new ones count.
+            long read = File.Exists(feed) ? new FileInfo(feed).Length : 0;
             bool arrived = false;
             while (!stopped)
             {

@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IC_Manager_Ver_2.Tests
+{
+    // Card reads go through the UsbLibrary stand-in: frames appended to the file named by
+    // ICM_USB_FEED reach the program as OnDataRecieved events.
+    [Collection("Database")]
+    public class CardReaderTests
+    {
+        private const string Idm = "01 30 5C 01 3E 51 00 7C";
+        private static readonly string[] Pair = { "07 02 01 30 5C 01 3E 02", "05 03 51 00 7C 07 16 03" };
+
+        private static void RunWithFeed(Action<MainForm, Action<string[], Func<bool>>> body, Action<MainForm> seed)
+        {
+            string feed = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("ICM_USB_FEED", feed);
+            try
+            {
+                App.Run(main => body(main, (frames, done) =>
+                {
+                    File.AppendAllLines(feed, frames);
+                    for (int i = 0; i < 100 && !done(); i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+                }), seed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ICM_USB_FEED", null);
+                File.Delete(feed);
+            }
+        }
+
+        // The user window: its IDM field (mode 1) takes the IDM, its search box (mode 2) takes it
+        // and selects the holder.
+        [Fact]
+        public void FramePairReachesUserWindowFieldAndSelectsHolder()
+        {
+            RunWithFeed((main, feed) =>
+            {
+                TextBox idm = App.Field<TextBox>(main.mUser, "text_idm");
+                TextBox search = App.Field<TextBox>(main.mUser, "text_search");
+                idm.Select();
+                feed(Pair, () => idm.Text == Idm);
+                Assert.Equal(1, main.usbStatus);
+                Assert.Equal(Idm, idm.Text);
+
+                search.Select();
+                feed(Pair, () => search.Text == Idm);
+                Assert.Equal(Idm, search.Text);
+                Assert.Equal("山田太郎", App.Field<TextBox>(main.mUser, "text_name").Text);
+            }, main =>
+            {
+                TestDb.Exec(App.DbCon("icmv2.db"), "insert into user(uIDM, uName) values(@p0, @p1)", "11 22 33 44 55 66 77 88", "佐藤花子");
+                TestDb.Exec(App.DbCon("icmv2.db"), "insert into user(uIDM, uName) values(@p0, @p1)", Idm, "山田太郎");
+            });
+        }
+
+        // The entrance page (mode 5): the search box gets the IDM and the events are filtered.
+        // The short read comes first: an end frame alone whose id is "FF FF" and 3 bytes leaves
+        // 9 characters, so nothing runs; had it filtered, no event would be left for the pair.
+        [Fact]
+        public void FramePairFiltersEntranceEventsAndShortReadDoesNothing()
+        {
+            RunWithFeed((main, feed) =>
+            {
+                App.Click(main, "menu_Entrance");
+                App.Field<ListView>(main, "ent_list_apt").Items[0].Selected = true;
+                App.Field<ListView>(main, "ent_list_sn").Items[0].Selected = true;
+                DataGridView grid = App.Field<DataGridView>(main, "ente_grid");
+                TextBox search = App.Field<TextBox>(main, "ente_text_serch");
+                Assert.Equal(3, grid.Rows.Count);
+
+                feed(new[] { "05 03 FF FF 7C 07 16 03", Pair[0], Pair[1] }, () => search.Text == Idm);
+                Assert.Equal(Idm, search.Text);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(Idm, grid.Rows[0].Cells[3].Value);
+            }, main =>
+            {
+                string con = App.DbCon("icmv2.db");
+                TestDb.Exec(con, "insert into apt(aName) values('さくら荘')");
+                TestDb.Exec(con, "insert into entrance(eName, eTemp1, eTemp2) select 'E001', aID, '正面玄関' from apt");
+                foreach (string idm in new[] { Idm, "01 30 5C 01 3E 99 99 99", "11 22 33 44 55 66 77 88" })
+                    TestDb.Exec(con, "insert into eventEnt(ent_IDM, ent_Time, ent_Room, ent_Kind, eID) select @p0, '2401021530', '101', '1', eID from entrance", idm);
+            });
+        }
+    }
+}
