@@ -20,6 +20,10 @@ namespace IC_Manager_Ver_2.Tests
         public static void FreshDatabases()
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory, home = Application.StartupPath;
+            // The program never closes its readers of the .lng files; until they are finalized,
+            // copying over those files is a sharing violation under Mono.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Directory.CreateDirectory(Path.Combine(home, "DataBase"));
             foreach (string f in Directory.GetFiles(Path.Combine(bin, "Shipped")))
                 File.Copy(f, Path.Combine(home, "DataBase", Path.GetFileName(f)), true);
