@@ -879,8 +879,8 @@ namespace IC_Manager_Ver_2
             {
                 string dataTargetICMDB = folderDlg.SelectedPath + "\\icmv2.db";
                 string dataTargetMGMDB = folderDlg.SelectedPath + "\\mgmv2.db3";
-                string databaseMotoICMDB = Application.StartupPath + "\\database\\icmv2.db";
-                string databaseMotoMGMDB = Application.StartupPath + "\\database\\mgmv2.db3";
+                string databaseMotoICMDB = Application.StartupPath + "\\DataBase\\icmv2.db";
+                string databaseMotoMGMDB = Application.StartupPath + "\\DataBase\\mgmv2.db3";
 
                 FileInfo flICM = new FileInfo(dataTargetICMDB);
 
@@ -931,7 +931,7 @@ namespace IC_Manager_Ver_2
             if (OpenDBDlg.ShowDialog() == DialogResult.OK)
             {
                 string databaseSaki = OpenDBDlg.FileName;
-                string databaseMoto = Application.StartupPath + "\\database\\" + "icmv2.db";
+                string databaseMoto = Application.StartupPath + "\\DataBase\\" + "icmv2.db";
 
                 if (DialogResult.Yes == MessageBox.Show(msgAr[53],msgAr[54], MessageBoxButtons.YesNo))
                 {
@@ -961,7 +961,7 @@ namespace IC_Manager_Ver_2
             if (OpenDBDlg.ShowDialog() == DialogResult.OK)
             {
                 string databaseSaki = OpenDBDlg.FileName;
-                string databaseMoto = Application.StartupPath + "\\database\\" + "mgmv2.db3";
+                string databaseMoto = Application.StartupPath + "\\DataBase\\" + "mgmv2.db3";
 
                 if (DialogResult.Yes == MessageBox.Show(msgAr[53], msgAr[54], MessageBoxButtons.YesNo))
                 {
