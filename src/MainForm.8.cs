@@ -32,7 +32,7 @@ namespace IC_Manager_Ver_2
         /*================================================================================*/
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            int count = mDB.pe_TempCount() + mDB.pi_TempCount();
+            int count = mDB.pe_TempCount() + mDB.pi_TempCount() + mDB.ml_getPadTemp().Rows.Count;
 
             if (count > 0)
             {
