@@ -992,7 +992,10 @@ namespace IC_Manager_Ver_2
 
             try
             {
-                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(rcFile);
+                // Mono (6.6 and later) no longer hands a document to the desktop's opener, so xdg-open is
+                // named here, with '/' in the path.
+                System.Diagnostics.ProcessStartInfo psi = Path.DirectorySeparatorChar == '\\' ? new System.Diagnostics.ProcessStartInfo(rcFile)
+                    : new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + rcFile.Replace('\\', '/') + "\"");
                 System.Diagnostics.Process.Start(psi);
             }
             catch (Exception ex)
