@@ -32,7 +32,7 @@ namespace IC_Manager_Ver_2
         /*================================================================================*/
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            int count = mDB.pe_TempCount() + mDB.pi_TempCount();
+            int count = mDB.pe_TempCount() + mDB.pi_TempCount() + mDB.ml_getPadTemp().Rows.Count;
 
             if (count > 0)
             {
@@ -883,8 +883,8 @@ namespace IC_Manager_Ver_2
             {
                 string dataTargetICMDB = folderDlg.SelectedPath + "\\icmv2.db";
                 string dataTargetMGMDB = folderDlg.SelectedPath + "\\mgmv2.db3";
-                string databaseMotoICMDB = Application.StartupPath + "\\database\\icmv2.db";
-                string databaseMotoMGMDB = Application.StartupPath + "\\database\\mgmv2.db3";
+                string databaseMotoICMDB = Application.StartupPath + "\\DataBase\\icmv2.db";
+                string databaseMotoMGMDB = Application.StartupPath + "\\DataBase\\mgmv2.db3";
 
                 FileInfo flICM = new FileInfo(dataTargetICMDB);
 
@@ -935,7 +935,7 @@ namespace IC_Manager_Ver_2
             if (OpenDBDlg.ShowDialog() == DialogResult.OK)
             {
                 string databaseSaki = OpenDBDlg.FileName;
-                string databaseMoto = Application.StartupPath + "\\database\\" + "icmv2.db";
+                string databaseMoto = Application.StartupPath + "\\DataBase\\" + "icmv2.db";
 
                 if (DialogResult.Yes == MessageBox.Show(msgAr[53],msgAr[54], MessageBoxButtons.YesNo))
                 {
@@ -965,7 +965,7 @@ namespace IC_Manager_Ver_2
             if (OpenDBDlg.ShowDialog() == DialogResult.OK)
             {
                 string databaseSaki = OpenDBDlg.FileName;
-                string databaseMoto = Application.StartupPath + "\\database\\" + "mgmv2.db3";
+                string databaseMoto = Application.StartupPath + "\\DataBase\\" + "mgmv2.db3";
 
                 if (DialogResult.Yes == MessageBox.Show(msgAr[53], msgAr[54], MessageBoxButtons.YesNo))
                 {
@@ -996,7 +996,10 @@ namespace IC_Manager_Ver_2
 
             try
             {
-                System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo(rcFile);
+                // Mono (6.6 and later) no longer hands a document to the desktop's opener, so xdg-open is
+                // named here, with '/' in the path.
+                System.Diagnostics.ProcessStartInfo psi = Path.DirectorySeparatorChar == '\\' ? new System.Diagnostics.ProcessStartInfo(rcFile)
+                    : new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + rcFile.Replace('\\', '/') + "\"");
                 System.Diagnostics.Process.Start(psi);
             }
             catch (Exception ex)

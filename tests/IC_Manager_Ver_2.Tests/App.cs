@@ -62,7 +62,7 @@ namespace IC_Manager_Ver_2.Tests
                 }
                 finally
                 {
-                    Expect(f => Answer(f, DialogResult.No));
+                    Expect(f => IsMessage(f) && Answer(f, DialogResult.No));
                     main.Close();
                     main.mUser?.Dispose();
                     main.Dispose();
