@@ -1152,7 +1152,7 @@ namespace IC_Manager_Ver_2
                         break;
                 }
 
-                prn_Contents[conCnt++] = evRow.event_Time.Insert(8, ":").Insert(6, " ").Insert(4, "-").Insert(2, "-");
+                prn_Contents[conCnt++] = evRow.event_Time.Insert(10, ":").Insert(8, ":").Insert(6, " ").Insert(4, "-").Insert(2, "-");
                 prn_Contents[conCnt++] = evRow.event_IDM;
                 prn_Contents[conCnt++] = userType;
                 prn_Contents[conCnt++] = userPhone;
@@ -2077,8 +2077,8 @@ namespace IC_Manager_Ver_2
                     }
                     if (result != null)
                     {
-                        userID = result[2].ToString();
-                        userPhone = result[3].ToString();
+                        userID = result[3].ToString();
+                        userPhone = result[2].ToString();
 
                         // The lock code is narrowed to int and widened back to long before the
                         // link lookup.
@@ -2261,8 +2261,8 @@ namespace IC_Manager_Ver_2
                     }
                     if (result != null)
                     {
-                        userID = result[2].ToString();
-                        userPhone = result[3].ToString();
+                        userID = result[3].ToString();
+                        userPhone = result[2].ToString();
 
                         MGMV2DataSet.t_userlinkRow ulRow = main.mDB.ml_getULrow((long)(int)lRow.lock_code, Convert.ToInt32(result[0].ToString()));
                         if (ulRow != null)
