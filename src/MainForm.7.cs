@@ -259,7 +259,8 @@ namespace IC_Manager_Ver_2
         /// </summary>
         private void PictureSet(string path, int sw)
         {
-            string Base = Application.StartupPath + "\\image\\";
+            // Image.FromFile is not mapped by MONO_IOMAP, so this path takes the machine's separator.
+            string Base = System.IO.Path.Combine(Application.StartupPath, "image") + System.IO.Path.DirectorySeparatorChar;
             Image CurrentImage = null;
             try { CurrentImage = Image.FromFile(Base + path); }
             catch { CurrentImage = Image.FromFile(Base + "noimage.png"); }
