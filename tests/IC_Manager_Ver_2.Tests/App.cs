@@ -19,6 +19,10 @@ namespace IC_Manager_Ver_2.Tests
         // other files beside the exe are put there too.
         public static void FreshDatabases()
         {
+            // The program never closes its readers of the .lng files copied below: an earlier
+            // run's readers must be finalized before the copies can overwrite them.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             string bin = AppDomain.CurrentDomain.BaseDirectory, home = Application.StartupPath;
             Directory.CreateDirectory(Path.Combine(home, "DataBase"));
             foreach (string f in Directory.GetFiles(Path.Combine(bin, "Shipped")))
