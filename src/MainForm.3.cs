@@ -637,7 +637,7 @@ namespace IC_Manager_Ver_2 {
             // The array is sized from the two counts together, admin first and user after.
             String[] idmAr = new String[idmCount1 + idmCount2];
 
-            for (int i = 7 + 0; i < 7 + idmCount1 + 2; i++)
+            for (int i = 7 + 0; i < 7 + 5; i++)
             {
                 tempStr = tempFileDate[i].Substring(4);
                 if (tempStr != "FF FF FF FF FF FF FF FF")
@@ -646,7 +646,7 @@ namespace IC_Manager_Ver_2 {
                 }
             }
 
-            for (int i = 7 + 8; i < 7 + 8 + idmCount2 + 2; i++)
+            for (int i = 7 + 8; i < 7 + 8 + 3000; i++)
             {
                 tempStr = tempFileDate[i].Substring(6);
                 if (tempStr != "FF FF FF FF FF FF FF FF")
@@ -1077,7 +1077,7 @@ namespace IC_Manager_Ver_2 {
                     int UserID = (int)(mDB.user_GetUser(temp).uID);
                     // A pair that is not yet linked is inserted fresh, with ul_temp left null, so
                     // the final delete does not remove it.
-                    if (mDB.ull_GetUll(lID, UserID) == null)
+                    if (mDB.ml_getULrow(lID, UserID) == null)
                     {
                         SQLiteCommand comm = new SQLiteCommand("insert into t_userlink values(null," +
                             UserID + "," + lID + ",null," + type + ",null,null)", tUL.Connection);

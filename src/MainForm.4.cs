@@ -133,7 +133,7 @@ namespace IC_Manager_Ver_2
                 {
                     int uID = (int)mDB.user_GetUser(a).uID;
                     //new a card
-                    if (mDB.ull_GetUll(lID, uID) == null)
+                    if (mDB.ml_getULrow(lID, uID) == null)
                     {
                         SQLiteCommand cmd1 = new SQLiteCommand("insert into t_userlink values(null," + uID + "," + lID + ",null," + type + ",null,null)", userAdapter.Connection);
                         cmd1.ExecuteNonQuery();
@@ -179,7 +179,7 @@ namespace IC_Manager_Ver_2
                 {
                     int uID = (int)mDB.user_GetUser(a).uID;
                     //new a card
-                    if (mDB.ull_GetUll(lID, uID) == null)
+                    if (mDB.ml_getULrow(lID, uID) == null)
                     {
                         SQLiteCommand cmd1 = new SQLiteCommand("insert into t_userlink values(null," + uID + "," + lID + ",null," + type[arrCount] + ",null,null)", userAdapter.Connection);
                         cmd1.ExecuteNonQuery();
@@ -225,7 +225,7 @@ namespace IC_Manager_Ver_2
                 {
                     int uID = (int)mDB.user_GetUser(a).uID;
                     //new a card
-                    if (mDB.ull_GetUll(lID, uID) == null)
+                    if (mDB.ml_getULrow(lID, uID) == null)
                     {
                         SQLiteCommand cmd1 = new SQLiteCommand("insert into t_userlink values(null," + uID + "," + lID + ",null," + type[arrCount] + ",null,null)", userAdapter.Connection);
                         cmd1.ExecuteNonQuery();
