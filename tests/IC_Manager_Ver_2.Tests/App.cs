@@ -19,6 +19,10 @@ namespace IC_Manager_Ver_2.Tests
         // other files beside the exe are put there too.
         public static void FreshDatabases()
         {
+            // The program leaves its StreamReaders open (language files, imported files); their
+            // finalizers close them, so the files can be copied over again.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             string bin = AppDomain.CurrentDomain.BaseDirectory, home = Application.StartupPath;
             Directory.CreateDirectory(Path.Combine(home, "DataBase"));
             foreach (string f in Directory.GetFiles(Path.Combine(bin, "Shipped")))
@@ -58,7 +62,7 @@ namespace IC_Manager_Ver_2.Tests
                 }
                 finally
                 {
-                    Expect(f => Answer(f, DialogResult.No));
+                    Expect(f => IsMessage(f) && Answer(f, DialogResult.No));
                     main.Close();
                     main.mUser?.Dispose();
                     main.Dispose();
