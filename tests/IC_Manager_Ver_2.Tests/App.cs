@@ -181,5 +181,14 @@ namespace IC_Manager_Ver_2.Tests
                 ((Button)c).PerformClick();
             Application.DoEvents();
         }
+
+        // One insert of as many rows as values fill table's columns ("name(a,b,c)"), each value
+        // a parameter.
+        public static void Insert(string con, string table, params object[] values)
+        {
+            int n = table.Split(',').Length;
+            TestDb.Exec(con, "insert into " + table + " values" + string.Join(",", Enumerable.Range(0, values.Length / n)
+                .Select(r => "(" + string.Join(",", Enumerable.Range(r * n, n).Select(k => "@p" + k)) + ")")), values);
+        }
     }
 }

@@ -12,33 +12,40 @@ namespace IC_Manager_Ver_2.Tests
     {
         // One building with an IC lock (two card links, two storage units, three events) and an
         // entrance (two storage units, three events); three card holders.
-        public const string Seed =
-            "insert into apt(aID,aName) values(1,'さくら荘');" +
-            "insert into user(uID,uIDM,uName,uNameChn) values(1,'0102030405060708','山田','管理組合'),(2,'1112131415161718','佐藤','101号'),(3,'2122232425262728','鈴木','102号');" +
-            "insert into lock(lID,lSn,aID) values(1,'00123',1);" +
-            "insert into UserLinkLock(uID,lID,ull_Location,ull_Type) values(1,1,'正面玄関','0'),(2,1,'裏口','1');" +
-            "insert into padI(piID,piName,lID,piObj) values(1,'150102 0930',1,''),(2,'150203 1000',1,'');" +
-            "insert into eventIC(eic_IDM,eic_Time,eic_Kind,lID,piID) values('0102030405060708','1501020915','01',1,1),('1112131415161718','1501020920','03',1,1),('2122232425262728','1502030950','03',1,2);" +
-            "insert into entrance(eID,eName,eTemp1,eTemp2) values(1,'E0001','1','正面玄関');" +
-            "insert into padE(peID,peName,ent_ID,peObj) values(1,'150102 0930',1,''),(2,'150203 1000',1,'');" +
-            "insert into eventEnt(ent_IDM,ent_Time,ent_Room,ent_Kind,eID,peID) values('1112131415161718','1501020915','101','02',1,1),('0102030405060708','1501020920','100','01',1,1),('2122232425262728','1502030950','102','02',1,2);";
+        private static void Seed()
+        {
+            string icm = App.DbCon("icmv2.db");
+            App.Insert(icm, "apt(aID,aName)", 1, "さくら荘");
+            App.Insert(icm, "user(uID,uIDM,uName,uNameChn)", 1, "0102030405060708", "山田", "管理組合",
+                2, "1112131415161718", "佐藤", "101号", 3, "2122232425262728", "鈴木", "102号");
+            App.Insert(icm, "lock(lID,lSn,aID)", 1, "00123", 1);
+            App.Insert(icm, "UserLinkLock(uID,lID,ull_Location,ull_Type)", 1, 1, "正面玄関", "0", 2, 1, "裏口", "1");
+            App.Insert(icm, "padI(piID,piName,lID,piObj)", 1, "150102 0930", 1, "", 2, "150203 1000", 1, "");
+            App.Insert(icm, "eventIC(eic_IDM,eic_Time,eic_Kind,lID,piID)", "0102030405060708", "1501020915", "01", 1, 1,
+                "1112131415161718", "1501020920", "03", 1, 1, "2122232425262728", "1502030950", "03", 1, 2);
+            App.Insert(icm, "entrance(eID,eName,eTemp1,eTemp2)", 1, "E0001", "1", "正面玄関");
+            App.Insert(icm, "padE(peID,peName,ent_ID,peObj)", 1, "150102 0930", 1, "", 2, "150203 1000", 1, "");
+            App.Insert(icm, "eventEnt(ent_IDM,ent_Time,ent_Room,ent_Kind,eID,peID)", "1112131415161718", "1501020915", "101", "02", 1, 1,
+                "0102030405060708", "1501020920", "100", "01", 1, 1, "2122232425262728", "1502030950", "102", "02", 1, 2);
+        }
 
-        public static void Run(Action<MainForm> body, string mgmSeed = null)
+        public static void Run(Action<MainForm> body, Action mgmSeed = null)
         {
             App.Messages.Clear();
             App.Run(body, main =>
             {
-                TestDb.Exec(App.DbCon("icmv2.db"), Seed);
-                if (mgmSeed != null)
-                    TestDb.Exec(App.DbCon("mgmv2.db3"), mgmSeed);
+                Seed();
+                mgmSeed?.Invoke();
             });
         }
 
-        public static string Query(string sql)
+        public static string Query(string sql, params object[] values)
         {
             using (SQLiteConnection c = new SQLiteConnection(App.DbCon("icmv2.db")))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, c))
             {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 c.Open();
                 return Convert.ToString(cmd.ExecuteScalar());
             }
@@ -161,7 +168,7 @@ namespace IC_Manager_Ver_2.Tests
                 App.Click(u, "btn_Save");
                 Ui.Type(u, "text_cname", "103号");
                 App.Click(u, "btn_Save");
-                Assert.Equal("田中|103号", Ui.Query("select group_concat(uName||'|'||uNameChn) from user where uIDM='3132333435363738'"));
+                Assert.Equal("田中|103号", Ui.Query("select group_concat(uName||'|'||uNameChn) from user where uIDM=@p0", "3132333435363738"));
                 Ui.Reply(DialogResult.Yes);
                 App.Click(u, "btn_Delete");
                 Assert.Equal("3", Ui.Query("select count(*) from user"));
@@ -193,7 +200,11 @@ namespace IC_Manager_Ver_2.Tests
                 Ui.Select(main, "ml_list_room", "ML01");
                 Ui.Raise(main, "mlu_datagrid", "OnCellDoubleClick", new DataGridViewCellEventArgs(1, 0));
                 Assert.Equal("鈴木", Ui.Text(main.mUser, "text_name"));
-            }, "insert into t_lock values(1,'ML01','ML01',1,0);insert into t_userlink(ul_user,ul_lock,ul_Location,ul_type) values(3,1,'裏口','1');");
+            }, () =>
+            {
+                App.Insert(App.DbCon("mgmv2.db3"), "t_lock(lock_code,lock_SN,lock_LN,lock_apt,lock_type)", 1, "ML01", "ML01", 1, 0);
+                App.Insert(App.DbCon("mgmv2.db3"), "t_userlink(ul_user,ul_lock,ul_Location,ul_type)", 3, 1, "裏口", "1");
+            });
         }
     }
 }

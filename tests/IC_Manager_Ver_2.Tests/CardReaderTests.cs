@@ -62,6 +62,38 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
+        // The card views of the IC, ML and JR pages (modes 3, 6 and 8): the pair selects the
+        // link row of that card, which shows its holder.
+        [Fact]
+        public void FramePairSelectsLinkRowInCardViews()
+        {
+            RunWithFeed((main, feed) =>
+            {
+                foreach (string[] p in new[] { new[] { "menu_IC_LOCK", "icl_list_Apt", "icl_list_icLock", "iclu_grid_User", "iclu_text_name", "3" },
+                                              new[] { "menu_ml", "ml_list_apt", "ml_list_room", "mlu_datagrid", "mlu_text_name", "6" },
+                                              new[] { "menu_jr", "jr_list_apt", "jr_list_room", "jru_datagrid", "jru_text_name", "8" } })
+                {
+                    App.Click(main, p[0]);
+                    Ui.Select(main, p[1], "さくら荘");
+                    Ui.Select(main, p[2], "1001");
+                    DataGridView grid = App.Field<DataGridView>(main, p[3]);
+                    Assert.Equal(int.Parse(p[5]), main.usbStatus);
+                    feed(Pair, () => grid.CurrentCell?.RowIndex == 1);
+                    Assert.True(grid.Rows[1].Selected);
+                    Assert.Equal("山田太郎", Ui.Text(main, p[4]));
+                }
+            }, main =>
+            {
+                string icm = App.DbCon("icmv2.db"), mgm = App.DbCon("mgmv2.db3");
+                App.Insert(icm, "apt(aID, aName)", 1, "さくら荘");
+                App.Insert(icm, "user(uID, uIDM, uName)", 1, "11 22 33 44 55 66 77 88", "佐藤花子", 2, Idm, "山田太郎");
+                App.Insert(icm, "lock(lID, lSn, aID)", 1, "1001", 1);
+                App.Insert(icm, "UserLinkLock(uID, lID, ull_Location, ull_Type)", 1, 1, "正面玄関", "1", 2, 1, "裏口", "1");
+                App.Insert(mgm, "t_lock(lock_code, lock_SN, lock_LN, lock_apt, lock_type)", 1, "1001", "1001", 1, 0, 2, "1001", "1001", 1, 1);
+                App.Insert(mgm, "t_userlink(ul_user, ul_lock, ul_Location, ul_type)", 1, 1, "正面玄関", "1", 2, 1, "裏口", "1", 1, 2, "正面玄関", "1", 2, 2, "裏口", "1");
+            });
+        }
+
         // The entrance page (mode 5): the search box gets the IDM and the events are filtered.
         // The short read comes first: an end frame alone whose id is "FF FF" and 3 bytes leaves
         // 9 characters, so nothing runs; had it filtered, no event would be left for the pair.
@@ -84,10 +116,10 @@ namespace IC_Manager_Ver_2.Tests
             }, main =>
             {
                 string con = App.DbCon("icmv2.db");
-                TestDb.Exec(con, "insert into apt(aName) values('さくら荘')");
-                TestDb.Exec(con, "insert into entrance(eName, eTemp1, eTemp2) select 'E001', aID, '正面玄関' from apt");
+                App.Insert(con, "apt(aName)", "さくら荘");
+                TestDb.Exec(con, "insert into entrance(eName, eTemp1, eTemp2) select @p0, aID, @p1 from apt", "E001", "正面玄関");
                 foreach (string idm in new[] { Idm, "01 30 5C 01 3E 99 99 99", "11 22 33 44 55 66 77 88" })
-                    TestDb.Exec(con, "insert into eventEnt(ent_IDM, ent_Time, ent_Room, ent_Kind, eID) select @p0, '2401021530', '101', '1', eID from entrance", idm);
+                    TestDb.Exec(con, "insert into eventEnt(ent_IDM, ent_Time, ent_Room, ent_Kind, eID) select @p0, @p1, @p2, @p3, eID from entrance", idm, "2401021530", "101", "1");
             });
         }
     }

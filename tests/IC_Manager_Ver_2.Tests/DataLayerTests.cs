@@ -76,8 +76,8 @@ namespace IC_Manager_Ver_2.Tests
         [Fact]
         public void AddUserListLeavesOutLinkedUsers()
         {
-            TestDb.Exec(MainForm.icmCon, "insert into user values(null,'01 02 03 04 05 06 07 08','山田','ヤマダ',null,null,null,'n',null)");
-            TestDb.Exec(MainForm.icmCon, "insert into user values(null,'11 12 13 14 15 16 17 18','佐藤','サトウ',null,null,null,'n',null)");
+            foreach (string[] u in new[] { new[] { "01 02 03 04 05 06 07 08", "山田", "ヤマダ" }, new[] { "11 12 13 14 15 16 17 18", "佐藤", "サトウ" } })
+                TestDb.Exec(MainForm.icmCon, "insert into user values(null,@p0,@p1,@p2,null,null,null,@p3,null)", u[0], u[1], u[2], "n");
             long linked = mDB.user_GetUser("01 02 03 04 05 06 07 08").uID;
 
             ICMV2DataSet.UserLinkLockDataTable links = new ICMV2DataSet.UserLinkLockDataTable();
@@ -106,7 +106,7 @@ namespace IC_Manager_Ver_2.Tests
         [Fact]
         public void UserLinkLockUpdateChangesStoredRow()
         {
-            TestDb.Exec(MainForm.icmCon, "insert into UserLinkLock values(null,9,4,null,1,null,null)");
+            TestDb.Exec(MainForm.icmCon, "insert into UserLinkLock values(null,@p0,@p1,null,@p2,null,null)", 9, 4, 1);
             ICMV2DataSet.UserLinkLockRow row = mDB.ull_GetUll(4, 9);
             Assert.Equal("1", row.ull_Type);
             Assert.Equal("", row.ull_Location);

@@ -19,21 +19,24 @@ namespace IC_Manager_Ver_2.Tests
         static void Seed(int type)
         {
             string icm = App.DbCon("icmv2.db"), mgm = App.DbCon("mgmv2.db3");
-            TestDb.Exec(icm, "insert into apt(aID, aName) values(1, 'さくら荘')");
-            TestDb.Exec(icm, "insert into user(uID, uIDM, uName, uNameChn) values(1, @p0, '山田', '管理組合'), (2, @p1, '佐藤', ''), (3, @p2, '鈴木', '')", Idm1, Idm2, Idm3);
-            TestDb.Exec(mgm, "insert into t_lock values(1, '1001', 'L1001', 1, @p0)", type);
-            TestDb.Exec(mgm, "insert into t_userlink(ul_code, ul_user, ul_lock, ul_Location, ul_type) values(1, 1, 1, '正面玄関', '0'), (2, 2, 1, '裏口', '1')");
-            TestDb.Exec(mgm, "insert into t_pad values(1, '150102  [ L1001 ]', 1, ''), (2, '150203  [ L1001 ]', 1, '')");
+            App.Insert(icm, "apt(aID, aName)", 1, "さくら荘");
+            App.Insert(icm, "user(uID, uIDM, uName, uNameChn)", 1, Idm1, "山田", "管理組合", 2, Idm2, "佐藤", "", 3, Idm3, "鈴木", "");
+            App.Insert(mgm, "t_lock(lock_code, lock_SN, lock_LN, lock_apt, lock_type)", 1, "1001", "L1001", 1, type);
+            App.Insert(mgm, "t_userlink(ul_code, ul_user, ul_lock, ul_Location, ul_type)", 1, 1, 1, "正面玄関", "0", 2, 2, 1, "裏口", "1");
+            App.Insert(mgm, "t_pad(pad_code, pad_Name, pad_lock, pad_obj)", 1, "150102  [ L1001 ]", 1, "", 2, "150203  [ L1001 ]", 1, "");
             string t = type == 1 ? "00" : "";
-            TestDb.Exec(mgm, "insert into t_event values(1, 1, @p0, '01', @p2, 1), (2, 1, @p1, '0A', @p3, 2)", Idm1, Idm2, "1501021200" + t, "1502031300" + t);
+            App.Insert(mgm, "t_event(event_code, event_lock, event_IDM, event_Kind, event_Time, event_pad)",
+                1, 1, Idm1, "01", "1501021200" + t, 1, 2, 1, Idm2, "0A", "1502031300" + t, 2);
         }
 
         // The first value sql gives in mgmv2.db3, as text.
-        static string Db(string sql)
+        static string Db(string sql, params object[] values)
         {
             using (var c = new System.Data.SQLite.SQLiteConnection(App.DbCon("mgmv2.db3")))
             using (var cmd = new System.Data.SQLite.SQLiteCommand(sql, c))
             {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 c.Open();
                 return Convert.ToString(cmd.ExecuteScalar());
             }
@@ -129,14 +132,14 @@ namespace IC_Manager_Ver_2.Tests
                 App.Click(m, p + "_btn_newml");
                 Assert.Equal(new[] { m.msgAr[59] }, App.Messages);
                 Assert.Equal(new[] { "1001", "1002" }, F<ListView>(m, p + "_list_room").Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.Equal("1", Db("select count(*) from t_lock where lock_SN = '1002' and lock_apt = 1 and lock_type = " + type));
+                Assert.Equal("1", Db("select count(*) from t_lock where lock_SN = @p0 and lock_apt = @p1 and lock_type = @p2", "1002", 1, type));
 
                 Pick(m, p + "_list_room", "1001");
                 App.Click(m, p + "_btn_save");
                 App.Expect(Yes);
                 App.Click(m, p + "_btn_delml");
                 Assert.Equal(new[] { "1002" }, F<ListView>(m, p + "_list_room").Items.Cast<ListViewItem>().Select(i => i.Text));
-                Assert.Equal("0", Db("select (select count(*) from t_lock where lock_code = 1) + (select count(*) from t_userlink) + (select count(*) from t_event) + (select count(*) from t_pad)"));
+                Assert.Equal("0", Db("select (select count(*) from t_lock where lock_code = @p0) + (select count(*) from t_userlink) + (select count(*) from t_event) + (select count(*) from t_pad)", 1));
                 Assert.Equal("", F<TextBox>(m, p + "_text_eq").Text);
             }, m => Seed(type));
         }
@@ -216,7 +219,7 @@ namespace IC_Manager_Ver_2.Tests
             }, m =>
             {
                 Seed(type);
-                TestDb.Exec(App.DbCon("mgmv2.db3"), "insert into t_userlink(ul_user, ul_lock, ul_type) values(1, 1, '0'), (1, 1, '0'), (1, 1, '0'), (1, 1, '0')");
+                App.Insert(App.DbCon("mgmv2.db3"), "t_userlink(ul_user, ul_lock, ul_type)", 1, 1, "0", 1, 1, "0", 1, 1, "0", 1, 1, "0");
             });
         }
 

@@ -31,7 +31,7 @@ namespace IC_Manager_Ver_2.Tests
 
                 Ui.Type(main, "ent_text_eName", "北口");
                 App.Click(main, "ent_btn_Save");
-                Assert.Equal("北口", Ui.Query("select eTemp2 from entrance where eID=1"));
+                Assert.Equal("北口", Ui.Query("select eTemp2 from entrance where eID=@p0", 1));
             });
         }
 
@@ -75,7 +75,7 @@ namespace IC_Manager_Ver_2.Tests
                 App.Click(main, "ent_btn_padDelete");
                 Assert.Equal(new[] { "150203 1000  [ 正面玄関 ]" }, Ui.Items(main, "ent_list_pade"));
                 Assert.Equal(new[] { "102" }, Ui.Column(main, "ente_grid", 2));
-                Assert.Equal("0", Ui.Query("select count(*) from eventEnt where peID=1"));
+                Assert.Equal("0", Ui.Query("select count(*) from eventEnt where peID=@p0", 1));
 
                 Ui.Reply(DialogResult.Yes);
                 App.Click(main, "ent_btn_Delete");

@@ -85,7 +85,7 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { main.msgAr[59], main.msgAr[8] + "\r\n" + main.msgAr[7] }, App.Messages);
                 Assert.Equal(new[] { "00456" }, Ui.Items(main, "icl_list_icLock"));
                 Assert.Equal("", Ui.Text(main, "icl_text_sn"));
-                Assert.Equal("0", Ui.Query("select (select count(*) from UserLinkLock)+(select count(*) from eventIC)+(select count(*) from padI)+(select count(*) from lock where lID=1)"));
+                Assert.Equal("0", Ui.Query("select (select count(*) from UserLinkLock)+(select count(*) from eventIC)+(select count(*) from padI)+(select count(*) from lock where lID=@p0)", 1));
             });
         }
 
@@ -117,12 +117,12 @@ namespace IC_Manager_Ver_2.Tests
                         App.Click(d, "btn_OK");
                     });
                     App.Click(main, "iclu_btn_SaveUser");
-                    Assert.Equal(change[1] + "|" + change[0], Ui.Query("select group_concat(ull_Location||'|'||ull_Type) from UserLinkLock where uID=3 and lID=1"));
+                    Assert.Equal(change[1] + "|" + change[0], Ui.Query("select group_concat(ull_Location||'|'||ull_Type) from UserLinkLock where uID=@p0 and lID=@p1", 3, 1));
                 }
                 Assert.Equal("2", Ui.Text(main, "icl_text_cq"));
 
                 App.Click(main, "iclu_btn_DeleteUser");
-                Assert.Equal("0", Ui.Query("select count(*) from UserLinkLock where uID=3"));
+                Assert.Equal("0", Ui.Query("select count(*) from UserLinkLock where uID=@p0", 3));
                 Assert.Equal(2, App.Field<DataGridView>(main, "iclu_grid_User").Rows.Count);
             });
         }
@@ -172,7 +172,7 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { main.msgAr[4], main.msgAr[6] + main.msgAr[7] }, App.Messages);
                 Assert.Equal(new[] { "150203 1000  [ 00123 ]" }, Ui.Items(main, "icl_list_padi"));
                 Assert.Equal(new[] { "鈴木" }, Ui.Column(main, "icle_grid_Event", 4));
-                Assert.Equal("0", Ui.Query("select count(*) from eventIC where piID=1"));
+                Assert.Equal("0", Ui.Query("select count(*) from eventIC where piID=@p0", 1));
             });
         }
 

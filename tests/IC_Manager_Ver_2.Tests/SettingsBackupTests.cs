@@ -24,11 +24,13 @@ namespace IC_Manager_Ver_2.Tests
             return Path.Combine(Application.StartupPath, "DataBase", name);
         }
 
-        private static long Count(string con, string sql)
+        private static long Count(string con, string sql, params object[] values)
         {
             using (SQLiteConnection conn = new SQLiteConnection(con))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
                 return (long)cmd.ExecuteScalar();
             }
@@ -113,7 +115,7 @@ namespace IC_Manager_Ver_2.Tests
                 {
                     string file = Path.Combine(dir, c[1]);
                     File.Copy(Db(c[1]), file);
-                    TestDb.Exec("Data Source = " + file, "insert into " + c[2] + " values('復元')");
+                    App.Insert("Data Source = " + file, c[2], "復元");
                     dlg.FileName = file;
 
                     App.Messages.Clear();
@@ -141,9 +143,10 @@ namespace IC_Manager_Ver_2.Tests
             Action<MainForm> seed = main =>
             {
                 con = App.DbCon("mgmv2.db3");
-                TestDb.Exec(con, "insert into t_lock(lock_SN, lock_LN, lock_apt, lock_type) values('ML0001', 'ML0001', 1, 0)");
-                TestDb.Exec(con, "insert into t_pad(pad_Name, pad_lock, pad_obj) select '2401021530', lock_code, 'T' from t_lock");
-                TestDb.Exec(con, "insert into t_event(event_lock, event_IDM, event_Kind, event_Time, event_pad) select pad_lock, '01 30 5C 01 3E 51 00 7C', '1', '2401021530', pad_code from t_pad");
+                App.Insert(con, "t_lock(lock_SN, lock_LN, lock_apt, lock_type)", "ML0001", "ML0001", 1, 0);
+                TestDb.Exec(con, "insert into t_pad(pad_Name, pad_lock, pad_obj) select @p0, lock_code, @p1 from t_lock", "2401021530", "T");
+                TestDb.Exec(con, "insert into t_event(event_lock, event_IDM, event_Kind, event_Time, event_pad) select pad_lock, @p0, @p1, @p2, pad_code from t_pad",
+                    "01 30 5C 01 3E 51 00 7C", "1", "2401021530");
             };
             App.Messages.Clear();
             App.Run(main =>
@@ -161,7 +164,7 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.True(exitCalled);
             }, seed);
             Assert.Equal(new[] { question }, App.Messages);
-            Assert.Equal(1, Count(con, "select count(*) from t_pad where pad_obj = ''"));
+            Assert.Equal(1, Count(con, "select count(*) from t_pad where pad_obj = @p0", ""));
             Assert.Equal(1, Count(con, "select count(*) from t_event"));
 
             App.Messages.Clear();
