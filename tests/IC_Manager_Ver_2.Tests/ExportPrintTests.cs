@@ -147,26 +147,26 @@ namespace IC_Manager_Ver_2.Tests
         static void Seed(MainForm main)
         {
             string icm = App.DbCon("icmv2.db"), mgm = App.DbCon("mgmv2.db3");
-            TestDb.Exec(icm, "insert into apt(aID, aName) values(1, @p0)", "さくら荘");
+            App.Insert(icm, "apt(aID, aName)", 1, "さくら荘");
             object[][] users = { new object[] { 1, Master, "山田太郎", "管理会社", "管理室", "0" },
                 new object[] { 2, User, "佐藤花子", "101号室", "101", "1" }, new object[] { 3, Rf, "鈴木一郎", "102号室", "102", "2" } };
-            TestDb.Exec(icm, "insert into lock(lID, lSn, aID) values(1, '00123', 1)");
+            App.Insert(icm, "lock(lID, lSn, aID)", 1, "00123", 1);
             foreach (object[] u in users)
             {
-                TestDb.Exec(icm, "insert into user(uID, uIDM, uName, uNameChn, uTemp1) values(@p0, @p1, @p2, @p3, 'n')", u[0], u[1], u[2], u[3]);
-                TestDb.Exec(icm, "insert into UserLinkLock(uID, lID, ull_Location, ull_Type) values(@p0, 1, @p1, @p2)", u[0], u[4], u[5]);
+                App.Insert(icm, "user(uID, uIDM, uName, uNameChn, uTemp1)", u[0], u[1], u[2], u[3], "n");
+                App.Insert(icm, "UserLinkLock(uID, lID, ull_Location, ull_Type)", u[0], 1, u[4], u[5]);
             }
-            TestDb.Exec(icm, "insert into padI values(1, '24-05-01 091530', 1, 'F')");
-            TestDb.Exec(icm, "insert into eventIC(eic_IDM, eic_Time, eic_Kind, lID, piID) values(@p0, '2405010915', '01', 1, 1), (@p1, '2405010920', '03', 1, 1)", Master, User);
-            TestDb.Exec(icm, "insert into entrance values(1, 'E0001', '1', null)");
-            TestDb.Exec(icm, "insert into padE values(1, '24-05-02 100000', 1, 'F')");
-            TestDb.Exec(icm, "insert into eventEnt(ent_IDM, ent_Time, ent_Room, ent_Kind, eID, peID) values(@p0, '2405021000', '101', '02', 1, 1)", User);
+            App.Insert(icm, "padI(piID, piName, lID, piObj)", 1, "24-05-01 091530", 1, "F");
+            App.Insert(icm, "eventIC(eic_IDM, eic_Time, eic_Kind, lID, piID)", Master, "2405010915", "01", 1, 1, User, "2405010920", "03", 1, 1);
+            App.Insert(icm, "entrance(eID, eName, eTemp1)", 1, "E0001", "1");
+            App.Insert(icm, "padE(peID, peName, ent_ID, peObj)", 1, "24-05-02 100000", 1, "F");
+            App.Insert(icm, "eventEnt(ent_IDM, ent_Time, ent_Room, ent_Kind, eID, peID)", User, "2405021000", "101", "02", 1, 1);
             foreach (object[] l in new[] { new object[] { 1, "ML001", 0, "04", "2405030800" }, new object[] { 2, "JR001", 1, "11", "240504091530" } })
             {
-                TestDb.Exec(mgm, "insert into t_lock values(@p0, @p1, @p1, 1, @p2)", l[0], l[1], l[2]);
-                TestDb.Exec(mgm, "insert into t_pad values(@p0, @p1, @p0, 'F')", l[0], "24-05-0" + ((int)l[0] + 2) + " 080000  [ LIC ]");
-                TestDb.Exec(mgm, "insert into t_userlink(ul_user, ul_lock, ul_Location, ul_type) values(1, @p0, '管理室', '0'), (2, @p0, '101', '1')", l[0]);
-                TestDb.Exec(mgm, "insert into t_event(event_lock, event_IDM, event_Kind, event_Time, event_pad) values(@p0, @p1, @p2, @p3, @p0)", l[0], User, l[3], l[4]);
+                App.Insert(mgm, "t_lock(lock_code, lock_SN, lock_LN, lock_apt, lock_type)", l[0], l[1], l[1], 1, l[2]);
+                App.Insert(mgm, "t_pad(pad_code, pad_Name, pad_lock, pad_obj)", l[0], "24-05-0" + ((int)l[0] + 2) + " 080000  [ LIC ]", l[0], "F");
+                App.Insert(mgm, "t_userlink(ul_user, ul_lock, ul_Location, ul_type)", 1, l[0], "管理室", "0", 2, l[0], "101", "1");
+                App.Insert(mgm, "t_event(event_lock, event_IDM, event_Kind, event_Time, event_pad)", l[0], User, l[3], l[4], l[0]);
             }
         }
 

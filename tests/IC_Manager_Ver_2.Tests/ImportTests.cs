@@ -67,7 +67,7 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { "1|20000001|20000001|0" }, Rows("mgmv2.db3", "select lock_apt, lock_SN, lock_LN, lock_type from t_lock"));
                 string links = "select ul_code, ul_user, ul_type, ul_Location from t_userlink order by ul_code";
                 Assert.Equal(new[] { "1|1|0|", "2|2|1|", "3|3|1|" }, Rows("mgmv2.db3", links));
-                TestDb.Exec(App.DbCon("mgmv2.db3"), "update t_userlink set ul_Location = @p0 where ul_code = 2", "玄関");
+                TestDb.Exec(App.DbCon("mgmv2.db3"), "update t_userlink set ul_Location = @p0 where ul_code = @p1", "玄関", 2);
 
                 Import(main, "btn_This", new[] { "A棟" }, CFile("C20000001b.txt", "Management Lock", new[] { M1 }, new[] { U1 }));
                 Assert.Equal(new[] { "1|1|0|", "2|2|1|玄関" }, Rows("mgmv2.db3", links));
@@ -75,7 +75,7 @@ namespace IC_Manager_Ver_2.Tests
             {
                 Apts(main);
                 TestDb.Exec(App.DbCon("icmv2.db"), "insert into user(uIDM) values(@p0)", M1);
-                TestDb.Exec(App.DbCon("icmv2.db"), "insert into UserLinkLock values(null,1,1,null,0,null,null)");
+                App.Insert(App.DbCon("icmv2.db"), "UserLinkLock(uID, lID, ull_Type)", 1, 1, "0");
             });
         }
 
