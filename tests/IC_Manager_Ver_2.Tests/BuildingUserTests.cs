@@ -41,14 +41,7 @@ namespace IC_Manager_Ver_2.Tests
 
         public static string Query(string sql, params object[] values)
         {
-            using (SQLiteConnection c = new SQLiteConnection(App.DbCon("icmv2.db")))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, c))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                c.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return TestDb.Scalar(App.DbCon("icmv2.db"), sql, values);
         }
 
         public static void Select(object form, string list, string text)

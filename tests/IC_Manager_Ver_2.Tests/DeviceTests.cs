@@ -32,14 +32,7 @@ namespace IC_Manager_Ver_2.Tests
         // The first value sql gives in mgmv2.db3, as text.
         static string Db(string sql, params object[] values)
         {
-            using (var c = new System.Data.SQLite.SQLiteConnection(App.DbCon("mgmv2.db3")))
-            using (var cmd = new System.Data.SQLite.SQLiteCommand(sql, c))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                c.Open();
-                return Convert.ToString(cmd.ExecuteScalar());
-            }
+            return TestDb.Scalar(App.DbCon("mgmv2.db3"), sql, values);
         }
 
         const string PadsAndEvents = "select (select group_concat(pad_code) from t_pad) || '/' || (select group_concat(event_code) from t_event)";

@@ -24,17 +24,6 @@ namespace IC_Manager_Ver_2.Tests
             return Path.Combine(Application.StartupPath, "DataBase", name);
         }
 
-        private static long Count(string con, string sql, params object[] values)
-        {
-            using (SQLiteConnection conn = new SQLiteConnection(con))
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                conn.Open();
-                return (long)cmd.ExecuteScalar();
-            }
-        }
 
         // The folder and file dialogs open on the path set before them; OK (the folder dialog)
         // or Open (the file dialog's accept button) keeps it.
@@ -164,8 +153,8 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.True(exitCalled);
             }, seed);
             Assert.Equal(new[] { question }, App.Messages);
-            Assert.Equal(1, Count(con, "select count(*) from t_pad where pad_obj = @p0", ""));
-            Assert.Equal(1, Count(con, "select count(*) from t_event"));
+            Assert.Equal("1", TestDb.Scalar(con, "select count(*) from t_pad where pad_obj = @p0", ""));
+            Assert.Equal("1", TestDb.Scalar(con, "select count(*) from t_event"));
 
             App.Messages.Clear();
             App.Run(main =>
@@ -174,8 +163,8 @@ namespace IC_Manager_Ver_2.Tests
                 main.Close();
             }, seed);
             Assert.Equal(new[] { question }, App.Messages);
-            Assert.Equal(0, Count(con, "select count(*) from t_pad"));
-            Assert.Equal(0, Count(con, "select count(*) from t_event"));
+            Assert.Equal("0", TestDb.Scalar(con, "select count(*) from t_pad"));
+            Assert.Equal("0", TestDb.Scalar(con, "select count(*) from t_event"));
         }
 
         // Help hands help/index.htm beside the program to the desktop's opener, with the path

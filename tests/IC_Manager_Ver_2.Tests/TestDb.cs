@@ -25,13 +25,19 @@ namespace IC_Manager_Ver_2.Tests
         // Runs sql with its values as the parameters @p0, @p1, ...
         public static void Exec(string con, string sql, params object[] values)
         {
+            Scalar(con, sql, values);
+        }
+
+        // The first value that sql gives, as text.
+        public static string Scalar(string con, string sql, params object[] values)
+        {
             using (SQLiteConnection conn = new SQLiteConnection(con))
             using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
             {
                 for (int i = 0; i < values.Length; i++)
                     cmd.Parameters.AddWithValue("@p" + i, values[i]);
                 conn.Open();
-                cmd.ExecuteNonQuery();
+                return Convert.ToString(cmd.ExecuteScalar());
             }
         }
     }
