@@ -459,14 +459,7 @@ namespace IC_Manager_Ver_2
             }
             else
             {
-                row = dt.FirstOrDefault(p => p.uID == selID);
-                if (row == null)
-                {
-                    // Deleted from the main window meanwhile.
-                    UserListInit();
-                    ClearFields();
-                    return;
-                }
+                row = dt.First(p => p.uID == selID);
             }
             row.uIDM = idm;
             row.uName = text_name.Text;
@@ -505,13 +498,10 @@ namespace IC_Manager_Ver_2
             }
 
             ICMV2DataSet.userRow row = main.mDB.user_GetUser((int)selID);
-            if (row != null)
-            {
-                row.Delete();
-                userTableAdapter ta = new userTableAdapter();
-                ta.Update(row);
-                ta.Dispose();
-            }
+            row.Delete();
+            userTableAdapter ta = new userTableAdapter();
+            ta.Update(row);
+            ta.Dispose();
 
             UserListInit();
             ClearFields();
