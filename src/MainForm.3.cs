@@ -1016,7 +1016,7 @@ namespace IC_Manager_Ver_2 {
                         }
                     }
                     String[] tempAr = new String[idmCount1];
-                    for (int i = 7 + tflag; i < 7 + idmCount1; i++)
+                    for (int i = 7 + tflag; i < 12; i++)
                     {
                         tempStr = FileDate[i].Substring(4);
                         if (tempStr != "FF FF FF FF FF FF FF FF")
@@ -1041,7 +1041,7 @@ namespace IC_Manager_Ver_2 {
 
                     tempAr = new String[idmCount1];
 
-                    for (int i = 15; i < 15 + idmCount1; i++)
+                    for (int i = 15; i < 15 + 3000; i++)
                     {
                         tempStr = FileDate[i].Substring(6);
                         if (tempStr != "FF FF FF FF FF FF FF FF")

@@ -79,15 +79,15 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
-        // JR-M (3018 lines) with 4 master cards: all cards registered and linked to a type 1
-        // device; importing it again keeps the same links.
+        // JR-M (3018 lines) with 4 master cards and a user card after an empty slot: all cards
+        // registered and linked to a type 1 device; importing it again keeps the same links.
         [Fact]
         public void JrCardFileWithFourMastersIsImported()
         {
             string[] masters = { M1, "02 02 03 04 05 06 07 08", "03 02 03 04 05 06 07 08", "04 02 03 04 05 06 07 08" };
             App.Run(main =>
             {
-                string file = CFile("C30000001.txt", "JR-M", masters, new[] { U1, U2 });
+                string file = CFile("C30000001.txt", "JR-M", masters, new[] { U1, FF, U2 });
                 Import(main, "btn_This", new[] { "B棟" }, file);
                 Assert.Empty(App.Messages);
                 Assert.Equal(masters.Concat(new[] { U1, U2 }), Rows("icmv2.db", "select uIDM from user order by uID"));
