@@ -493,7 +493,8 @@ namespace IC_Manager_Ver_2
 
             // Each filter is a "label|pattern" pair. The first, combined filter lists all three
             // patterns, and two of the labels come from message entries 0 and 1.
-            openFileDialog1.Filter = msgAr[0] + "|c*.txt;e*.txt;LockDB.mdb" + "|C File(Cxxxxxxx.txt)|c*.txt" + "|E File(Exxxxxxx.txt)|e*.txt" + "|" + msgAr[1] + "(LockDB.mdb)|LockDB.mdb";
+            // Both cases of C and E, since file names are case-sensitive on some systems.
+            openFileDialog1.Filter = msgAr[0] + "|c*.txt;e*.txt;C*.txt;E*.txt;LockDB.mdb" + "|C File(Cxxxxxxx.txt)|c*.txt;C*.txt" + "|E File(Exxxxxxx.txt)|e*.txt;E*.txt" + "|" + msgAr[1] + "(LockDB.mdb)|LockDB.mdb";
         }
 
         /// <summary>
