@@ -201,6 +201,7 @@ namespace IC_Manager_Ver_2
                             long mli = Convert.ToInt64(mlu_datagrid.Rows[i].Cells[0].Value);
                             MGMV2DataSet.t_userlinkRow ul = mDB.ml_getULrow(mli);
                             nowInfo.ml_ul = 0;
+                            mlu_datagrid.Rows[i].Selected = false;
 
                             MGMV2DataSetTableAdapters.t_userlinkTableAdapter ta = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
                             // The user's other links are fetched before this link is deleted. A
@@ -310,6 +311,7 @@ namespace IC_Manager_Ver_2
                             //ull을 참조한다.
                             ICMV2DataSet.UserLinkLockRow r = mDB.ull_GetUllOne(iu);
                             nowInfo.uul = 0;
+                            iclu_grid_User.Rows[i].Selected = false;
                             IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter ta = new IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter();
                             // The user's links are looked up before this link is deleted. When the
                             // result is empty, removing the user itself is offered.
@@ -529,6 +531,7 @@ namespace IC_Manager_Ver_2
                             // table as the ml tab.
                             MGMV2DataSet.t_userlinkRow ul = mDB.ml_getULrow(jli);
                             nowInfo.jr_ul = 0;
+                            jru_datagrid.Rows[i].Selected = false;
 
                             MGMV2DataSetTableAdapters.t_userlinkTableAdapter ta = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
                             // When the user has no other links left, removing the user itself is

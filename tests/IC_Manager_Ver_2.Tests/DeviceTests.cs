@@ -216,8 +216,9 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
-        // Selection mode: cancel after the msgAr[67] question leaves the links; selecting both
-        // rows and confirming msgAr[63] + 2 + msgAr[65] unlinks both and leaves the mode.
+        // Selection mode: cancel after the msgAr[67] question leaves the links; selecting two
+        // rows and confirming msgAr[63] + 2 + msgAr[65] unlinks both and leaves the mode with no
+        // deleted link current, so saving next only asks for a type (msgAr[14]).
         [Theory, InlineData("ml", 0), InlineData("jr", 1)]
         public void UnlinkSeveralCards(string p, int type)
         {
@@ -235,16 +236,23 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.True(F<MenuStrip>(m, "menuStrip1").Enabled);
 
                 App.Click(m, p + "u_btn_seldelete");
-                foreach (DataGridViewRow r in F<DataGridView>(m, p + "u_datagrid").Rows)
-                    r.Selected = true;
-                App.Expect(Yes);
+                DataGridView grid = F<DataGridView>(m, p + "u_datagrid");
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.Rows[2].Selected = true;
+                grid.Rows[1].Selected = true;
+                App.Expect(Yes, Ok);
                 App.Click(m, p + "u_btn_seldelete");
-                Assert.Equal(new[] { m.msgAr[67], m.msgAr[63] + "2" + m.msgAr[65] }, App.Messages);
-                Assert.Equal("0", Db("select count(*) from t_userlink"));
-                Assert.Equal(0, F<DataGridView>(m, p + "u_datagrid").Rows.Count);
+                App.Click(m, p + "u_btn_save");
+                Assert.Equal(new[] { m.msgAr[67], m.msgAr[63] + "2" + m.msgAr[65], m.msgAr[14] }, App.Messages);
+                Assert.Equal("1|正面玄関|0", Db("select group_concat(ul_user||'|'||ul_Location||'|'||ul_type) from t_userlink"));
+                Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(m.msgAr[61], sel.Text);
                 Assert.True(F<ListView>(m, p + "_list_room").Enabled);
-            }, m => Seed(type));
+            }, m =>
+            {
+                Seed(type);
+                App.Insert(App.DbCon("mgmv2.db3"), "t_userlink(ul_user, ul_lock, ul_Location, ul_type)", 3, 1, "管理室", "0");
+            });
         }
 
         // Delete a storage unit: none selected gives msgAr[4]; after the confirmation the unit and

@@ -127,12 +127,14 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
-        // Selection mode: cancel leaves every link; confirming removes the selected ones.
+        // Selection mode: cancel leaves every link; confirming removes the selected ones, and no
+        // deleted link stays current, so unlinking next does nothing.
         [Fact]
         public void SeveralCardsAreUnlinkedInSelectionMode()
         {
             Ui.Run(main =>
             {
+                App.Insert(App.DbCon("icmv2.db"), "UserLinkLock(uID,lID,ull_Location,ull_Type)", 3, 1, "管理室", "1");
                 OpenLock(main);
                 Button sel = App.Field<Button>(main, "iclu_btn_DeleteSel");
                 DataGridView grid = App.Field<DataGridView>(main, "iclu_grid_User");
@@ -142,15 +144,18 @@ namespace IC_Manager_Ver_2.Tests
                 Ui.Reply(DialogResult.Yes);
                 App.Click(main, "iclu_btn_Cancle");
                 Assert.Equal(main.msgAr[61], sel.Text);
-                Assert.Equal("2", Ui.Query("select count(*) from UserLinkLock"));
+                Assert.Equal("3", Ui.Query("select count(*) from UserLinkLock"));
 
                 App.Click(main, "iclu_btn_DeleteSel");
+                grid.CurrentCell = grid.Rows[1].Cells[1];
                 grid.Rows[0].Selected = true;
                 grid.Rows[1].Selected = true;
                 Ui.Reply(DialogResult.Yes);
                 App.Click(main, "iclu_btn_DeleteSel");
+                App.Click(main, "iclu_btn_DeleteUser");
                 Assert.Equal(new[] { main.msgAr[67], main.msgAr[63] + "2" + main.msgAr[65] }, App.Messages);
-                Assert.Equal("0", Ui.Query("select count(*) from UserLinkLock"));
+                Assert.Equal("3|管理室|1", Ui.Query("select group_concat(uID||'|'||ull_Location||'|'||ull_Type) from UserLinkLock"));
+                Assert.Equal("", Ui.Text(main, "iclu_text_idm"));
                 Assert.Equal(main.msgAr[61], sel.Text);
                 Assert.True(App.Field<MenuStrip>(main, "menuStrip1").Enabled);
             });
