@@ -20,7 +20,7 @@ namespace IC_Manager_Ver_2
 
         private void ente_btn_serch_Click(object sender, EventArgs e)
         {
-            ente_Serch();
+            ente_Serch(ente_combo.SelectedIndex);
         }
 
         private void ente_text_serch_Enter(object sender, EventArgs e)
@@ -296,7 +296,7 @@ namespace IC_Manager_Ver_2
 
         private void icle_btn_Serch_Click(object sender, EventArgs e)
         {
-            icle_Serch();
+            icle_Serch(iclu_combo.SelectedIndex);
         }
         /*==============================================================*/
         //機材情報検索
@@ -333,11 +333,11 @@ namespace IC_Manager_Ver_2
                     break;
                 case 4:
                     icle_text_Serch.Text = idm;
-                    icle_Serch_i();
+                    icle_Serch(1);
                     break;
                 case 5:
                     ente_text_serch.Text = idm;
-                    ente_Serch_i();
+                    ente_Serch(1);
                     break;
                 case 6:
                     mlu_Serch_i(idm);
@@ -410,12 +410,12 @@ namespace IC_Manager_Ver_2
             }
         }
 
-        private void icle_Serch()
+        private void icle_Serch(int serchType)
         {
             // Mono hands a removed current row's selection to rows still being removed, whose
             // cells read null in SelectionChanged; both searches remove rows with no current one.
             icle_grid_Event.CurrentCell = null;
-            switch (iclu_combo.SelectedIndex)
+            switch (serchType)
             {
                 case 0:
                     icle_Serch_n();
@@ -429,10 +429,10 @@ namespace IC_Manager_Ver_2
             }
         }
 
-        private void ente_Serch()
+        private void ente_Serch(int serchType)
         {
             ente_grid.CurrentCell = null;
-            switch (ente_combo.SelectedIndex)
+            switch (serchType)
             {
                 case 0:
                     ente_Serch_n();
