@@ -201,6 +201,9 @@ namespace IC_Manager_Ver_2
                             long mli = Convert.ToInt64(mlu_datagrid.Rows[i].Cells[0].Value);
                             MGMV2DataSet.t_userlinkRow ul = mDB.ml_getULrow(mli);
                             nowInfo.ml_ul = 0;
+                            // Deselected as it is taken: under Mono the rebinding raises
+                            // SelectionChanged for rows still selected, and a deleted one would
+                            // become the current link.
                             mlu_datagrid.Rows[i].Selected = false;
 
                             MGMV2DataSetTableAdapters.t_userlinkTableAdapter ta = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
