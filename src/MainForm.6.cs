@@ -500,6 +500,10 @@ namespace IC_Manager_Ver_2
         private void jr_eventView()
         {
             splitContainer4.SplitterDistance = 0;
+            // Under Mono the grid's window can stay unmapped after this side was 0 wide while the page
+            // was entered (in card view); hiding and showing the grid maps it again.
+            jre_datagrid.Visible = false;
+            jre_datagrid.Visible = true;
             jre_header_code.Visible = false;
             jr_list_storage.Visible = true;
             jr_btn_delstorage.Visible = true;
@@ -521,6 +525,9 @@ namespace IC_Manager_Ver_2
         private void ml_eventView()
         {
             splitContainer3.SplitterDistance = 0;
+            // Mapped again as in jr_eventView.
+            mle_datagrid.Visible = false;
+            mle_datagrid.Visible = true;
             mle_header_code.Visible = false;
             ml_list_storage.Visible = true;
             ml_btn_delstorage.Visible = true;
@@ -545,6 +552,9 @@ namespace IC_Manager_Ver_2
         private void icl_eventView()
         {
             splitContainer1.SplitterDistance = 0;
+            // Mapped again as in jr_eventView.
+            icle_grid_Event.Visible = false;
+            icle_grid_Event.Visible = true;
             header_eicID.Visible = false;
             header_eiclID.Visible = false;
             icl_list_padi.Visible = true;
