@@ -101,8 +101,7 @@ namespace IC_Manager_Ver_2
         private void btn_OK_Click(object sender, EventArgs e)
         {
             ADBDataSet.adminRow row = main.mDB.admin_GetPass();
-            // The stored password is upper case (see set_btn_acceptPw_Click).
-            if (text_pass.Text.ToUpper() == row.aPass)
+            if (ManageDB.admin_CheckPass(text_pass.Text, row.aPass))
             {
                 DialogResult = DialogResult.Yes;
                 return;

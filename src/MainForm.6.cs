@@ -429,15 +429,15 @@ namespace IC_Manager_Ver_2
 
         }
         /// <summary>
-        /// This overload binds the rows exactly as passed, without sorting or copying them into a
-        /// table.
+        /// This overload binds the rows in the order passed, without sorting them, copied into a
+        /// table so that the grid shows their columns.
         /// </summary>
         private void icl_GridEventView(DataRow[] dt)
         {
             long bT, eT;
             bT = DateTime.Now.Ticks;
 
-            icle_grid_Event.DataSource = dt;
+            icle_grid_Event.DataSource = dt.Length > 0 ? dt.CopyToDataTable() : null;
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ic event 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -642,10 +642,12 @@ namespace IC_Manager_Ver_2
                 tUlR.ul_Location = jru_text_location.Text;
                 tUlR.ul_lock = nowInfo.jr_code;
                 tUlR.ul_type = jru_text_type.SelectedIndex.ToString();
-                // This assumes the typed card id already belongs to a user. The new link's code is
+                // A typed card id that belongs to no user saves nothing. The new link's code is
                 // then read back from the database by lock and user, since it is only assigned
                 // once the row is written.
-                long uid = mDB.user_GetUser(jru_text_idm.Text).uID;
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(jru_text_idm.Text);
+                if (uRow == null) return;
+                long uid = uRow.uID;
                 tUlR.ul_user = uid;
                 tUlDT.Addt_userlinkRow(tUlR);
                 MGMV2DataSetTableAdapters.t_userlinkTableAdapter tUlR_ad = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
@@ -728,7 +730,9 @@ namespace IC_Manager_Ver_2
                 tUlR.ul_Location = mlu_text_location.Text;
                 tUlR.ul_lock = nowInfo.ml_code;
                 tUlR.ul_type = mlu_text_type.SelectedIndex.ToString();
-                long uid = mDB.user_GetUser(mlu_text_idm.Text).uID;
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(mlu_text_idm.Text);
+                if (uRow == null) return;
+                long uid = uRow.uID;
                 tUlR.ul_user = uid;
                 tUlDT.Addt_userlinkRow(tUlR);
                 MGMV2DataSetTableAdapters.t_userlinkTableAdapter tUlR_ad = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
@@ -819,7 +823,9 @@ namespace IC_Manager_Ver_2
                 ICMV2DataSet.UserLinkLockRow uLR;
                 userULL = mDB.ull_GetUll(nowInfo.iclock);
                 uLR = userULL.NewUserLinkLockRow();
-                uLR.uID = mDB.user_GetUser(iclu_text_idm.Text).uID;
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(iclu_text_idm.Text);
+                if (uRow == null) return;
+                uLR.uID = uRow.uID;
                 uLR.ull_Location = iclu_text_location.Text;
                 uLR.ull_Type = iclu_combo_species.SelectedIndex.ToString();
                 uLR.lID = nowInfo.iclock;
@@ -847,11 +853,11 @@ namespace IC_Manager_Ver_2
                 nowInfo.jr_ul = 0;
                 MGMV2DataSet.t_userlinkDataTable t_ul = mDB.ml_getULTable_User(ulRow.ul_user);
                 MGMV2DataSetTableAdapters.t_userlinkTableAdapter ulAd = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
-                // The user's links are counted before this link is deleted. A count of zero
-                // therefore means the user has no link rows at all. Only in that case is the user
-                // asked whether to remove the user record too. The link row itself is always
-                // deleted afterwards.
-                if (t_ul.Rows.Count == 0)
+                // The user's links are counted before this link is deleted, so they include it. A
+                // count of one therefore means this is the user's last link. Only in that case is
+                // the user asked whether to remove the user record too. The link row itself is
+                // always deleted afterwards.
+                if (t_ul.Rows.Count == 1)
                 {
                     if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                     {
@@ -882,7 +888,7 @@ namespace IC_Manager_Ver_2
                 nowInfo.ml_ul = 0;
                 MGMV2DataSet.t_userlinkDataTable t_ul = mDB.ml_getULTable_User(ulRow.ul_user);
                 MGMV2DataSetTableAdapters.t_userlinkTableAdapter ulAd = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
-                if (t_ul.Rows.Count == 0)
+                if (t_ul.Rows.Count == 1)
                 {
                     if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                     {
@@ -916,7 +922,7 @@ namespace IC_Manager_Ver_2
                 nowInfo.uul = 0;
                 ICMV2DataSetTableAdapters.UserLinkLockTableAdapter udtrAd = new ICMV2DataSetTableAdapters.UserLinkLockTableAdapter();
                 ICMV2DataSet.UserLinkLockDataTable udtrDT = mDB.ull_GetUllUser((int)udtr.uID);
-                if (udtrDT.Rows.Count == 0)
+                if (udtrDT.Rows.Count == 1)
                 {
                     if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                     {
@@ -973,10 +979,10 @@ namespace IC_Manager_Ver_2
             int cnt = jru_datagrid.Rows.Count;
             if (cnt > 0)
             {
-                // The loop starts at 1, so a selection on the first row never updates the detail
-                // view from here; only CellClick handles row 0. When several rows are selected,
-                // each one updates the view in turn and the last one wins.
-                for (int i = 1; i < cnt; i++)
+                // Row 0 counts only while the grid has the focus (a move with the keys): a rebinding
+                // after a button selects it by itself, and only CellClick handles it then. When
+                // several rows are selected, each one updates the view in turn and the last one wins.
+                for (int i = jru_datagrid.Focused ? 0 : 1; i < cnt; i++)
                 {
                     if (jru_datagrid.Rows[i].Selected)
                     {
@@ -992,7 +998,7 @@ namespace IC_Manager_Ver_2
             int cnt = mlu_datagrid.Rows.Count;
             if (cnt > 0)
             {
-                for (int i = 1; i < cnt; i++)
+                for (int i = mlu_datagrid.Focused ? 0 : 1; i < cnt; i++)
                 {
                     if (mlu_datagrid.Rows[i].Selected)
                     {
@@ -1008,8 +1014,8 @@ namespace IC_Manager_Ver_2
             int cnt = iclu_grid_User.Rows.Count;
             if (cnt > 0)
             {
-                // This loop also starts at 1 and skips row 0, like the jr and ml handlers above.
-                for (int i = 1; i < cnt; i++)
+                // Row 0 as in the jr and ml handlers above.
+                for (int i = iclu_grid_User.Focused ? 0 : 1; i < cnt; i++)
                 {
                     if (iclu_grid_User.Rows[i].Selected)
                     {

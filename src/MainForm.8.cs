@@ -182,6 +182,8 @@ namespace IC_Manager_Ver_2
                 SQLCommand.ExecuteNonQuery();
                 SQLCommand.CommandText = "commit";
                 SQLCommand.ExecuteNonQuery();
+                entev.Connection.Close();
+                entev.Dispose();
 
                 //持ち出しIDを削除
                 ICMV2DataSet.padERow row = mDB.pe_GetPadOne(nowInfo.pade);
@@ -241,7 +243,7 @@ namespace IC_Manager_Ver_2
                 MessageBox.Show(msgAr[29]);
                 return;
             }
-            if (t1.Text.ToUpper() != row.aPass)
+            if (!ManageDB.admin_CheckPass(t1.Text, row.aPass))
             {
                 MessageBox.Show(msgAr[30]);
                 return;
@@ -257,7 +259,7 @@ namespace IC_Manager_Ver_2
                 return;
             }
 
-            row.aPass = t2.Text.ToUpper();
+            row.aPass = ManageDB.admin_HashPass(t2.Text);
             ADBDataSetTableAdapters.adminTableAdapter padp = new ADBDataSetTableAdapters.adminTableAdapter();
             padp.Update(row);
             padp.Dispose();
@@ -524,7 +526,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (dce_grid.Rows[i].Cells[2].Value != null && dce_grid.Rows[i].Cells[2].Value.ToString().IndexOf(dce_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)dce_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -550,7 +552,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (dce_grid.Rows[i].Cells[4].FormattedValue != null && dce_grid.Rows[i].Cells[4].FormattedValue.ToString().IndexOf(dce_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)dce_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -571,7 +573,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (dce_grid.Rows[i].Cells[5].FormattedValue != null && dce_grid.Rows[i].Cells[5].FormattedValue.ToString().IndexOf(dce_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)dce_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -593,7 +595,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (jre_datagrid.Rows[i].Cells[2].Value != null && jre_datagrid.Rows[i].Cells[2].Value.ToString().IndexOf(jre_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)jre_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -619,7 +621,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (jre_datagrid.Rows[i].Cells[4].FormattedValue != null && jre_datagrid.Rows[i].Cells[4].FormattedValue.ToString().IndexOf(jre_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)jre_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -640,7 +642,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (jre_datagrid.Rows[i].Cells[5].FormattedValue != null && jre_datagrid.Rows[i].Cells[5].FormattedValue.ToString().IndexOf(jre_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)jre_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -662,7 +664,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (mle_datagrid.Rows[i].Cells[2].Value != null && mle_datagrid.Rows[i].Cells[2].Value.ToString().IndexOf(mle_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)mle_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -688,7 +690,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (mle_datagrid.Rows[i].Cells[4].FormattedValue != null && mle_datagrid.Rows[i].Cells[4].FormattedValue.ToString().IndexOf(mle_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)mle_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -708,7 +710,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (mle_datagrid.Rows[i].Cells[5].FormattedValue != null && mle_datagrid.Rows[i].Cells[5].FormattedValue.ToString().IndexOf(mle_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)mle_datagrid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -731,7 +733,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (icle_grid_Event.Rows[i].Cells[2].Value != null && icle_grid_Event.Rows[i].Cells[2].Value.ToString().IndexOf(icle_text_Serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)icle_grid_Event.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -757,7 +759,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (icle_grid_Event.Rows[i].Cells[4].FormattedValue != null && icle_grid_Event.Rows[i].Cells[4].FormattedValue.ToString().IndexOf(icle_text_Serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)icle_grid_Event.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -778,7 +780,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (icle_grid_Event.Rows[i].Cells[5].FormattedValue != null && icle_grid_Event.Rows[i].Cells[5].FormattedValue.ToString().IndexOf(icle_text_Serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)icle_grid_Event.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -801,7 +803,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (ente_grid.Rows[i].Cells[3].Value != null && ente_grid.Rows[i].Cells[3].Value.ToString().IndexOf(ente_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)ente_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -827,7 +829,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (ente_grid.Rows[i].Cells[5].FormattedValue != null && ente_grid.Rows[i].Cells[5].FormattedValue.ToString().IndexOf(ente_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)ente_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 
@@ -848,7 +850,7 @@ namespace IC_Manager_Ver_2
                 {
                     if (ente_grid.Rows[i].Cells[2].Value != null && ente_grid.Rows[i].Cells[2].Value.ToString().IndexOf(ente_text_serch.Text) < 0)
                     {
-                        analyze.Rows[i].Delete();
+                        ((DataRowView)ente_grid.Rows[i].DataBoundItem).Delete();
                         i--;
                         counts--;
 

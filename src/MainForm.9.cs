@@ -207,11 +207,11 @@ namespace IC_Manager_Ver_2
                             mlu_datagrid.Rows[i].Selected = false;
 
                             MGMV2DataSetTableAdapters.t_userlinkTableAdapter ta = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
-                            // The user's other links are fetched before this link is deleted. A
-                            // count of 0 means the fetch found no remaining link for the user, and
-                            // only then is removing the user itself offered.
+                            // The user's links are fetched before this link is deleted, so they
+                            // include it. A count of 1 means no other link remains for the user,
+                            // and only then is removing the user itself offered.
                             MGMV2DataSet.t_userlinkDataTable q = mDB.ml_getULTable_User(ul.ul_user);
-                            if (q.Rows.Count == 0)
+                            if (q.Rows.Count == 1)
                             {
                                 // The user row is deleted only when msgAr[18] is answered Yes. The
                                 // link is deleted whatever the answer.
@@ -317,9 +317,9 @@ namespace IC_Manager_Ver_2
                             iclu_grid_User.Rows[i].Selected = false;
                             IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter ta = new IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter();
                             // The user's links are looked up before this link is deleted. When the
-                            // result is empty, removing the user itself is offered.
+                            // result holds only this link, removing the user itself is offered.
                             ICMV2DataSet.UserLinkLockDataTable q = mDB.ull_GetUllUser(Convert.ToInt32(r.uID));
-                            if(q.Rows.Count == 0)
+                            if(q.Rows.Count == 1)
                             {
                                 if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                                 {
@@ -540,7 +540,7 @@ namespace IC_Manager_Ver_2
                             // When the user has no other links left, removing the user itself is
                             // offered.
                             MGMV2DataSet.t_userlinkDataTable q = mDB.ml_getULTable_User(ul.ul_user);
-                            if (q.Rows.Count == 0)
+                            if (q.Rows.Count == 1)
                             {
                                 if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                                 {

@@ -780,6 +780,29 @@ namespace IC_Manager_Ver_2
             ADBDataSet.adminRow temp = admin_GetAcc().Single(p => p.aID == "1");
             return temp;
         }
+        /// <summary>
+        /// Value stored as aPass: "PBKDF2:" + salt + ":" + hash, in Base64, of the password in upper case.
+        /// </summary>
+        public static string admin_HashPass(string pass)
+        {
+            byte[] salt = new byte[16];
+            using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rng.GetBytes(salt);
+            using (var kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(pass.ToUpper(), salt, 10000))
+                return "PBKDF2:" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(kdf.GetBytes(32));
+        }
+        /// <summary>
+        /// Whether pass, in any case, is the stored aPass: a value of admin_HashPass, or the
+        /// shipped default, which is kept in upper case until the first change.
+        /// </summary>
+        public static bool admin_CheckPass(string pass, string stored)
+        {
+            if (!stored.StartsWith("PBKDF2:"))
+                return pass.ToUpper() == stored;
+            string[] part = stored.Split(':');
+            using (var kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(pass.ToUpper(), Convert.FromBase64String(part[1]), 10000))
+                return Convert.ToBase64String(kdf.GetBytes(32)) == part[2];
+        }
         #endregion
         #region Mariginal
         #region Lock

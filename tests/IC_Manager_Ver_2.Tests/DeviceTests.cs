@@ -86,6 +86,9 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { m.langAr[90], m.langAr[91] }, Column(m, p + "u_datagrid", 7));
                 ClickRow(m, p + "u_datagrid", 1);
                 Assert.Equal(new[] { Idm2, "裏口", "佐藤" }, new[] { "u_text_idm", "u_text_location", "u_text_name" }.Select(n => F<TextBox>(m, p + n).Text));
+                F<DataGridView>(m, p + "u_datagrid").Focus();
+                F<DataGridView>(m, p + "u_datagrid").CurrentCell = F<DataGridView>(m, p + "u_datagrid").Rows[0].Cells[1];
+                Assert.Equal("山田", F<TextBox>(m, p + "u_text_name").Text);
                 Assert.Equal(new[] { "山田", "佐藤" }, Column(m, p + "e_datagrid", 4));
                 Assert.Equal(new[] { "正面玄関", "裏口" }, Column(m, p + "e_datagrid", 5));
                 Assert.StartsWith("15-01-02 12:00", Column(m, p + "e_datagrid", 1)[0]);
@@ -187,7 +190,10 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { "2", "1" }, new[] { "_text_mq", "_text_cq" }.Select(n => F<TextBox>(m, p + n).Text));
 
                 ClickRow(m, p + "u_datagrid", 0);
+                App.Messages.Clear();
+                App.Expect(f => App.IsMessage(f) && App.Answer(f, DialogResult.No));
                 App.Click(m, p + "u_btn_delete");
+                Assert.Equal(new[] { m.msgAr[18] }, App.Messages);
                 Assert.Equal(2, F<DataGridView>(m, p + "u_datagrid").Rows.Count);
                 Assert.Equal("0 管理室, 1 駐車場", Db("select group_concat(ul_type || ' ' || ul_Location, ', ') from (select * from t_userlink order by ul_code)"));
             }, m => Seed(type));
@@ -240,10 +246,11 @@ namespace IC_Manager_Ver_2.Tests
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 grid.Rows[2].Selected = true;
                 grid.Rows[1].Selected = true;
-                App.Expect(Yes, Ok);
+                App.Expect(Yes, Yes, f => App.IsMessage(f) && App.Answer(f, DialogResult.No), Ok);
                 App.Click(m, p + "u_btn_seldelete");
                 App.Click(m, p + "u_btn_save");
-                Assert.Equal(new[] { m.msgAr[67], m.msgAr[63] + "2" + m.msgAr[65], m.msgAr[14] }, App.Messages);
+                Assert.Equal(new[] { m.msgAr[67], m.msgAr[63] + "2" + m.msgAr[65], m.msgAr[18], m.msgAr[18], m.msgAr[14] }, App.Messages);
+                Assert.Equal("1,2", TestDb.Scalar(App.DbCon("icmv2.db"), "select group_concat(uID) from user"));
                 Assert.Equal("1|正面玄関|0", Db("select group_concat(ul_user||'|'||ul_Location||'|'||ul_type) from t_userlink"));
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal(m.msgAr[61], sel.Text);

@@ -107,6 +107,11 @@ namespace IC_Manager_Ver_2.Tests
                 Ui.Reply(DialogResult.OK);
                 App.Click(main, "iclu_btn_SaveUser");
                 Assert.Equal(new[] { main.msgAr[14] }, App.Messages);
+                type.SelectedIndex = 1;
+                Ui.Type(main, "iclu_text_idm", "9999999999999999");
+                App.Click(main, "iclu_btn_SaveUser");
+                Assert.Equal("2", Ui.Query("select count(*) from UserLinkLock"));
+                Ui.Type(main, "iclu_text_idm", "2122232425262728");
 
                 foreach (string[] change in new[] { new[] { "2", "駐車場" }, new[] { "1", "管理室" } })
                 {
@@ -121,8 +126,11 @@ namespace IC_Manager_Ver_2.Tests
                 }
                 Assert.Equal("2", Ui.Text(main, "icl_text_cq"));
 
+                Ui.Reply(DialogResult.Yes);
                 App.Click(main, "iclu_btn_DeleteUser");
+                Assert.Equal(main.msgAr[18], App.Messages.Last());
                 Assert.Equal("0", Ui.Query("select count(*) from UserLinkLock where uID=@p0", 3));
+                Assert.Equal("1,2", Ui.Query("select group_concat(uID) from user"));
                 Assert.Equal(2, App.Field<DataGridView>(main, "iclu_grid_User").Rows.Count);
             });
         }
@@ -150,10 +158,10 @@ namespace IC_Manager_Ver_2.Tests
                 grid.CurrentCell = grid.Rows[1].Cells[1];
                 grid.Rows[0].Selected = true;
                 grid.Rows[1].Selected = true;
-                Ui.Reply(DialogResult.Yes);
+                App.Expect(f => App.IsMessage(f) && App.Answer(f, DialogResult.Yes), f => App.IsMessage(f) && App.Answer(f, DialogResult.No), f => App.IsMessage(f) && App.Answer(f, DialogResult.No));
                 App.Click(main, "iclu_btn_DeleteSel");
                 App.Click(main, "iclu_btn_DeleteUser");
-                Assert.Equal(new[] { main.msgAr[67], main.msgAr[63] + "2" + main.msgAr[65] }, App.Messages);
+                Assert.Equal(new[] { main.msgAr[67], main.msgAr[63] + "2" + main.msgAr[65], main.msgAr[18], main.msgAr[18] }, App.Messages);
                 Assert.Equal("3|管理室|1", Ui.Query("select group_concat(uID||'|'||ull_Location||'|'||ull_Type) from UserLinkLock"));
                 Assert.Equal("", Ui.Text(main, "iclu_text_idm"));
                 Assert.Equal(main.msgAr[61], sel.Text);
@@ -191,6 +199,8 @@ namespace IC_Manager_Ver_2.Tests
                 OpenLock(main);
                 App.Click(main, "iclu_btn_Change");
                 ComboBox by = App.Field<ComboBox>(main, "iclu_combo");
+                DataGridView grid = App.Field<DataGridView>(main, "icle_grid_Event");
+                grid.Sort(grid.Columns[2], System.ComponentModel.ListSortDirection.Descending);
                 foreach (string[] s in new[] { new[] { "0", "佐藤", "4", "佐藤" }, new[] { "0", "", "4", "山田,佐藤,鈴木" },
                                               new[] { "1", "2122", "2", "2122232425262728" }, new[] { "0", "", "4", "山田,佐藤,鈴木" },
                                               new[] { "2", "裏口", "5", "裏口" } })

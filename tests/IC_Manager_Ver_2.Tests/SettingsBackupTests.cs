@@ -64,6 +64,7 @@ namespace IC_Manager_Ver_2.Tests
                 Login login = new Login(main);
                 App.Expect(f => f == login && App.Login(f, "newpw1"));
                 Assert.Equal(DialogResult.Yes, login.ShowDialog());
+                Assert.DoesNotContain("NEWPW1", main.mDB.admin_GetPass().aPass.ToUpper());
             });
         }
 
