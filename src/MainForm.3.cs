@@ -414,6 +414,7 @@ namespace IC_Manager_Ver_2 {
 
                     }
                 }
+                conn.Close();
             }
             else
             {
@@ -439,6 +440,7 @@ namespace IC_Manager_Ver_2 {
                 return 0;
             }
             String LockType = ModelType(FReading.ReadLine());
+            FReading.Close();
             if (LockType == "IC Lock")
             {
                 return 1;
@@ -481,6 +483,7 @@ namespace IC_Manager_Ver_2 {
                 tempFileDate[count] = FReading.ReadLine();
                 count++;
             }
+            FReading.Close();
 
             //ファイルタイプを設定
             String tempType;
@@ -603,6 +606,7 @@ namespace IC_Manager_Ver_2 {
                 tempFileDate[count] = FReading.ReadLine();
                 count++;
             }
+            FReading.Close();
 
             //ロック番号
             tempFileDate[1].Substring(16);
@@ -752,6 +756,7 @@ namespace IC_Manager_Ver_2 {
                     FileDate[count] = FReading.ReadLine();
                     count++;
                 }
+                FReading.Close();
 
                 //ファイルタイプを設定
                 int tflag = 1;

@@ -270,6 +270,7 @@ namespace IC_Manager_Ver_2
             }
 
             string model = ModelType(reader.ReadLine());
+            reader.Close();
             if (model == "IC Lock")
                 return 1;
             else if (model == "Entrance5000")
@@ -315,6 +316,7 @@ namespace IC_Manager_Ver_2
                     line[i] = reader.ReadLine();
                     i++;
                 }
+                reader.Close();
 
                 // The model code is recomputed per apartment by opening the file again. If it is
                 // 0, no branch runs.
@@ -543,7 +545,7 @@ namespace IC_Manager_Ver_2
                         string[] msgType = new string[evCount];
 
                         //총 이벤트 수 만큼 반복 실시 V201 100개
-                        for (i = 5; i < 5 + evCount; i++)
+                        for (i = 5; i < 105; i++)
                         {
                             dt = line[i].Substring(51, 2);
                             if (dt != "FF")

@@ -29,6 +29,11 @@ namespace IC_Manager_Ver_2
             File.OpenRead(path).Dispose();
             State = ConnectionState.Open;
         }
+
+        public void Close()
+        {
+            State = ConnectionState.Closed;
+        }
     }
 
     public class OleDbCommand

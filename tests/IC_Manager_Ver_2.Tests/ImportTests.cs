@@ -79,7 +79,7 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
-        // JR-M (3018 lines) with 4 master cards and a user card after an empty slot: all cards
+        // JR-M (3018 lines) with 4 master cards and a user card after empty slots: all cards
         // registered and linked to a type 1 device; importing it again keeps the same links.
         [Fact]
         public void JrCardFileWithFourMastersIsImported()
@@ -87,7 +87,7 @@ namespace IC_Manager_Ver_2.Tests
             string[] masters = { M1, "02 02 03 04 05 06 07 08", "03 02 03 04 05 06 07 08", "04 02 03 04 05 06 07 08" };
             App.Run(main =>
             {
-                string file = CFile("C30000001.txt", "JR-M", masters, new[] { U1, FF, U2 });
+                string file = CFile("C30000001.txt", "JR-M", masters.Take(1).Concat(new[] { FF }).Concat(masters.Skip(1)).ToArray(), new[] { U1, FF, U2 });
                 Import(main, "btn_This", new[] { "B棟" }, file);
                 Assert.Empty(App.Messages);
                 Assert.Equal(masters.Concat(new[] { U1, U2 }), Rows("icmv2.db", "select uIDM from user order by uID"));
@@ -125,7 +125,7 @@ namespace IC_Manager_Ver_2.Tests
                     EFile("E1.txt", "IC Lock", "40000001", 3000, 6, 42, 57, -1, "15.01/02.10:30"),
                     EFile("E2.txt", "Entrance5000", "50000001", 10000, 7, 40, 55, 31, "15.01/02.10:31"),
                     EFile("E3.txt", "Management Lock-D", "60000001", 3000, 6, 42, 57, -1, "15.01/02.10:32"),
-                    EFile("E4.txt", "JR-M", "70000001", 100, 6, 33, 51, -1, "15.01/02.10:33:44"),
+                    EFile("E4.txt", "JR-M", "70000001", 100, 6, 33, 51, -1, "15.01/02.10:33:44", 1),
                     EFile("E5.txt", "ADC", "80000001", 3000, 6, 42, 57, -1, "15.01/02.10:34"));
                 Assert.Empty(App.Messages);
                 const string batch = "15-01-02 12:34:56";
@@ -255,8 +255,8 @@ namespace IC_Manager_Ver_2.Tests
         }
 
         // E-file (jobs.md §2.2) downloaded at 15.01/02.12:34:56 with one user-card event (U1, kind
-        // 03, room 00 01 F5) in the first of its slots; the rest are empty (kind FF).
-        private string EFile(string name, string model, string serial, int slots, int idmAt, int timeAt, int kindAt, int roomAt, string time)
+        // 03, room 00 01 F5) in slot at (the first unless given); the rest are empty (kind FF).
+        private string EFile(string name, string model, string serial, int slots, int idmAt, int timeAt, int kindAt, int roomAt, string time, int at = 0)
         {
             List<string> l = new List<string> { "MODEL NO : " + model, "SERIAL NUMBER : " + serial,
                 "LICENSE NO: LIC" + serial, "TIME : 15.01/02.12:34:56", "" };
@@ -264,9 +264,9 @@ namespace IC_Manager_Ver_2.Tests
             {
                 char[] line = new string(' ', kindAt + 2).ToCharArray();
                 (i + 1).ToString("D5").CopyTo(0, line, 0, 5);
-                (i == 0 ? U1 : FF).CopyTo(0, line, idmAt, 23);
-                (i == 0 ? time : new string('F', time.Length)).CopyTo(0, line, timeAt, time.Length);
-                (i == 0 ? "03" : "FF").CopyTo(0, line, kindAt, 2);
+                (i == at ? U1 : FF).CopyTo(0, line, idmAt, 23);
+                (i == at ? time : new string('F', time.Length)).CopyTo(0, line, timeAt, time.Length);
+                (i == at ? "03" : "FF").CopyTo(0, line, kindAt, 2);
                 if (roomAt >= 0)
                     "00 01 F5".CopyTo(0, line, roomAt, 8);
                 l.Add(new string(line));
