@@ -302,8 +302,9 @@ namespace IC_Manager_Ver_2
                         mTable = new IC_Manager_Ver_2.ICMV2DataSetTableAdapters.aptTableAdapter();
                         mTable.Update(mRow);
                     }
-                    catch
+                    catch (Exception e2)
                     {
+                        MessageBox.Show(e2.ToString());
                     }
 
                     //보드 리프레시

@@ -514,6 +514,8 @@ namespace IC_Manager_Ver_2
                 {
                     uRow = row;
                 }
+                // A link whose user is gone prints with empty user cells.
+                if (uRow == null) uRow = main.uinfoDT.NewRow();
 
                 prn_Contents[conCnt++] = cnt.ToString("d3");
                 // uinfoDT columns are read by position (1, 3, 2), so the column order of that
@@ -830,6 +832,7 @@ namespace IC_Manager_Ver_2
                 {
                     uRow = row;
                 }
+                if (uRow == null) uRow = main.uinfoDT.NewRow();
 
                 prn_Contents[conCnt++] = cnt.ToString("d3");
                 prn_Contents[conCnt++] = uRow[1].ToString();
@@ -1012,6 +1015,7 @@ namespace IC_Manager_Ver_2
                 {
                     uRow = row;
                 }
+                if (uRow == null) uRow = main.uinfoDT.NewRow();
 
                 prn_Contents[conCnt++] = cnt.ToString("d3");
                 prn_Contents[conCnt++] = uRow[1].ToString();
@@ -1355,6 +1359,8 @@ namespace IC_Manager_Ver_2
                                 if (uRow == null)
                                 {
                                     MessageBox.Show("code 2001) ");
+                                    fs.Close();
+                                    Close();
                                     return;
                                 }
                                 // Column 1 of the user row is written as the slot value, after a
@@ -1380,6 +1386,8 @@ namespace IC_Manager_Ver_2
                                 if (uRow == null)
                                 {
                                     MessageBox.Show("code 2002) ");
+                                    fs.Close();
+                                    Close();
                                     return;
                                 }
                                 str.Append((i + 1).ToString("d3") + ") " + uRow[1].ToString() + "\n");
@@ -1435,6 +1443,8 @@ namespace IC_Manager_Ver_2
                                 if (uRow == null)
                                 {
                                     MessageBox.Show("code 2001) ");
+                                    fs.Close();
+                                    Close();
                                     return;
                                 }
                                 str.Append((i + 1).ToString("d2") + ") " + uRow[1].ToString() + "\n");
@@ -1456,6 +1466,8 @@ namespace IC_Manager_Ver_2
                                 if (uRow == null)
                                 {
                                     MessageBox.Show("code 2002) ");
+                                    fs.Close();
+                                    Close();
                                     return;
                                 }
                                 str.Append((i + 1).ToString("d3") + ") " + uRow[1].ToString() + "\n");
@@ -1479,6 +1491,8 @@ namespace IC_Manager_Ver_2
                                 if (uRow == null)
                                 {
                                     MessageBox.Show("code 2003) ");
+                                    fs.Close();
+                                    Close();
                                     return;
                                 }
                                 str.Append((i + 1).ToString("d2") + ") " + uRow[1].ToString().Substring(0, 8) + "\n");
@@ -1875,6 +1889,8 @@ namespace IC_Manager_Ver_2
                             if (uRow == null)
                             {
                                 MessageBox.Show("code 2010) ");
+                                fs.Close();
+                                Close();
                                 return;
                             }
                             str.Append((i + 1).ToString("d2") + ") " + uRow[1].ToString() + "\n");
@@ -1896,6 +1912,8 @@ namespace IC_Manager_Ver_2
                             if (uRow == null)
                             {
                                 MessageBox.Show("code 2011) ");
+                                fs.Close();
+                                Close();
                                 return;
                             }
                             str.Append((i + 1).ToString("d3") + ") " + uRow[1].ToString() + "\n");
@@ -2352,6 +2370,8 @@ namespace IC_Manager_Ver_2
                             {
                                 // JR export failures report codes 3010 (master) and 3011 (user).
                                 MessageBox.Show("code 3010) ");
+                                fs.Close();
+                                Close();
                                 return;
                             }
                             str.Append((i + 1).ToString("d2") + ") " + uRow[1].ToString() + "\n");
@@ -2375,6 +2395,8 @@ namespace IC_Manager_Ver_2
                             if (uRow == null)
                             {
                                 MessageBox.Show("code 3011) ");
+                                fs.Close();
+                                Close();
                                 return;
                             }
                             str.Append((i+1).ToString("d4") + ") " + uRow[1].ToString() + "\n");

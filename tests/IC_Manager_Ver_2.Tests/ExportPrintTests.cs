@@ -142,6 +142,24 @@ namespace IC_Manager_Ver_2.Tests
             Assert.False(more);
         }
 
+        // The IC and ML card lists print a link whose card holder is gone with empty holder cells.
+        [Theory, InlineData("menu_PrintICUser", 3, "003", "102", "RM"), InlineData("menu_printMLIDM", 2, "002", "101", "UC")]
+        public void CardListPrintKeepsALinkWhoseHolderIsGone(string menu, int gone, string no, string location, string type)
+        {
+            string[] cells = null;
+            bool more = true;
+            App.Run(main =>
+            {
+                App.Expect(f => Pick(f, 0, 0), f => Preview(f, op => cells = Page(op, out more)));
+                App.Click(main, menu);
+            }, main =>
+            {
+                Seed(main);
+                TestDb.Exec(App.DbCon("icmv2.db"), "delete from user where uID = @p0", gone);
+            });
+            Assert.Equal(new[] { no, "", location, "", "", type }, cells.Skip((gone - 1) * 6));
+        }
+
         // A building with three card holders; IC lock 00123 (master, user, RF key, two events),
         // entrance E0001, and ML001, JR001 (master, user, one stored event each).
         static void Seed(MainForm main)
