@@ -166,6 +166,7 @@ public partial class MainForm : Form
         // queried for code 0, which clears them instead of leaving the old lock's rows.
         if (lcode == 0)
         {
+            ml_text_sn.Text = "";
             ml_text_cq.Text = "";
             ml_text_eq.Text = "";
             ml_text_mq.Text = "";
@@ -435,6 +436,7 @@ public partial class MainForm : Form
         long lcode = nowInfo.jr_code;
         if (lcode == 0)
         {
+            jr_text_sn.Text = "";
             jr_text_cq.Text = "";
             jr_text_eq.Text = "";
             jr_text_mq.Text = "";

@@ -544,7 +544,7 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[2].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
@@ -567,7 +567,7 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[3].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
@@ -659,7 +659,7 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[2].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
@@ -680,11 +680,11 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[3].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
-                    e.Value = ("uunknown8");
+                    e.Value = ("uunknown");
                 }
             }
 
@@ -772,7 +772,7 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[2].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
@@ -793,11 +793,11 @@ namespace IC_Manager_Ver_2
                 if (getRow != null)
                 {
                     e.Value = (getRow[3].ToString());
-                    if (e.Value == "") { e.Value = ("uunknown"); }
+                    if ((string)e.Value == "") { e.Value = ("uunknown"); }
                 }
                 else
                 {
-                    e.Value = ("uunknown8");
+                    e.Value = ("uunknown");
                 }
             }
 

@@ -343,11 +343,10 @@ namespace IC_Manager_Ver_2
             }
             else
             {
-                // jru_text_cname is not cleared when the grid is empty, unlike the branch for a
-                // negative row index.
                 jru_text_idm.Text = "";
                 jru_text_location.Text = "";
                 jru_text_name.Text = "";
+                jru_text_cname.Text = "";
                 jru_text_type.Text = "";
                 PictureSet("", 5);
             }
@@ -393,6 +392,7 @@ namespace IC_Manager_Ver_2
                 mlu_text_idm.Text = "";
                 mlu_text_location.Text = "";
                 mlu_text_name.Text = "";
+                mlu_text_cname.Text = "";
                 mlu_text_type.Text = "";
                 PictureSet("", 3);
             }
@@ -800,9 +800,7 @@ namespace IC_Manager_Ver_2
                 if (favrow != null)
                 {
                     e.Value = favrow[2].ToString();
-                    // This compares object references through the object-typed e.Value, not string
-                    // contents.
-                    if (e.Value == "")
+                    if ((string)e.Value == "")
                     {
                         e.Value = "휴것당신";
                     }
@@ -822,7 +820,7 @@ namespace IC_Manager_Ver_2
                 if (favrow != null)
                 {
                     e.Value = favrow[3].ToString();
-                    if (e.Value == "")
+                    if ((string)e.Value == "")
                     {
                         e.Value = "";
                     }
@@ -937,6 +935,7 @@ namespace IC_Manager_Ver_2
             mySqlCommand.Parameters.Clear();
             mySqlCommand.CommandText = "commit";
             mySqlCommand.ExecuteNonQuery();
+            taI.Connection.Close();
 
             ICMV2DataSet.entranceRow eT = mDB.ent_GetEntranceOne(nowInfo.entrance);
             eT.Delete();

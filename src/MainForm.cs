@@ -20,19 +20,20 @@ namespace IC_Manager_Ver_2
 
         /// <summary>
         /// Order matters: the translations load before initDialog, which reads langAr and msgAr,
-        /// and the state is reset before the login dialog. Any result other than Yes exits the
-        /// program.
+        /// and the state is reset before the login dialog. A missing language file or any login
+        /// result other than Yes exits the program.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e) {
             initTranslate();
             initTranslateM();
+            if (langAr == null || msgAr == null) return;
             initDialog();
             nowInfoInit();
             Login ln = new Login(this);
             if (DialogResult.Yes != ln.ShowDialog()) {
-                // Exit posts the shutdown but returns here, so the user window below is still
-                // created before the application closes.
+                // Exit posts the shutdown but returns here, so the user window is not created.
                 Application.Exit();
+                return;
             }
 
             mUser = new ManageUser(this);
@@ -95,8 +96,8 @@ namespace IC_Manager_Ver_2
             }
             catch {
                 MessageBox.Show("Language File is not found. Program Exit");
-                // Application.Exit does not stop this method from returning to MainForm_Load, so
-                // the steps after it still run and will use langAr while it is null.
+                // Application.Exit does not stop this method from returning to MainForm_Load,
+                // which stops on langAr still being null.
                 Application.Exit();
                 return;
             }
@@ -118,6 +119,7 @@ namespace IC_Manager_Ver_2
                 }
                 i++;
             }
+            sr.Close();
 
             menu_File.Text = langAr[0];
             menu_Manage.Text = langAr[1];
@@ -458,6 +460,7 @@ namespace IC_Manager_Ver_2
                 }
                 i++;
             }
+            sr.Close();
 
             // The selection-delete buttons take their text from the message file at 61, as their
             // handlers do when they reset it.
@@ -498,8 +501,8 @@ namespace IC_Manager_Ver_2
         }
 
         /// <summary>
-        /// Runs on every switch to this tab, so each visit adds one more copy of the same entry to
-        /// iclu_combo.
+        /// Runs on every switch to this tab; the name entry is added to iclu_combo only while it
+        /// lacks one.
         /// </summary>
         private void IC1_initPage() {
             // Headers are made 4 pixels narrower than their list so no horizontal scrollbar
@@ -512,7 +515,7 @@ namespace IC_Manager_Ver_2
             icl_cardView();
 
             icl_aptListShow();
-            iclu_combo.Items.Add(langAr[36]);
+            if (!iclu_combo.Items.Contains(langAr[36])) iclu_combo.Items.Add(langAr[36]);
             iclu_combo.SelectedIndex = 0;
         }
 

@@ -19,8 +19,8 @@ namespace IC_Manager_Ver_2.Tests
         // other files beside the exe are put there too.
         public static void FreshDatabases()
         {
-            // The program leaves its StreamReaders open (language files, imported files); their
-            // finalizers close them, so the files can be copied over again.
+            // A reader that a failed import leaves open is closed by its finalizer, so the files
+            // can be copied over again.
             GC.Collect();
             GC.WaitForPendingFinalizers();
             string bin = AppDomain.CurrentDomain.BaseDirectory, home = Application.StartupPath;
