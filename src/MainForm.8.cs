@@ -566,8 +566,6 @@ namespace IC_Manager_Ver_2
         {
             if (dce_grid.Rows.Count > 0)
             {
-                DataTable analyze = (DataTable)dce_grid.DataSource;
-
                 int counts = dce_grid.Rows.Count;
                 for (int i = 0; i < counts; i++)
                 {
@@ -635,8 +633,6 @@ namespace IC_Manager_Ver_2
         {
             if (jre_datagrid.Rows.Count > 0)
             {
-                DataTable analyze = (DataTable)jre_datagrid.DataSource;
-
                 int counts = jre_datagrid.Rows.Count;
                 for (int i = 0; i < counts; i++)
                 {
@@ -703,8 +699,6 @@ namespace IC_Manager_Ver_2
         {
             if (mle_datagrid.Rows.Count > 0)
             {
-                DataTable analyze = (DataTable)mle_datagrid.DataSource;
-
                 int counts = mle_datagrid.Rows.Count;
                 for (int i = 0; i < counts; i++)
                 {
@@ -773,8 +767,6 @@ namespace IC_Manager_Ver_2
         {
             if (icle_grid_Event.Rows.Count > 0)
             {
-                DataTable analyze = (DataTable)icle_grid_Event.DataSource;
-
                 int counts = icle_grid_Event.Rows.Count;
                 for (int i = 0; i < counts; i++)
                 {

@@ -788,8 +788,7 @@ namespace IC_Manager_Ver_2
             byte[] salt = new byte[16];
             using (var rng = new System.Security.Cryptography.RNGCryptoServiceProvider())
                 rng.GetBytes(salt);
-            using (var kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(pass.ToUpper(), salt, 10000))
-                return "PBKDF2:" + Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(kdf.GetBytes(32));
+            return "PBKDF2:" + Convert.ToBase64String(salt) + ":" + admin_Derive(pass, salt);
         }
         /// <summary>
         /// Whether pass, in any case, is the stored aPass: a value of admin_HashPass, or the
@@ -800,8 +799,12 @@ namespace IC_Manager_Ver_2
             if (!stored.StartsWith("PBKDF2:"))
                 return pass.ToUpper() == stored;
             string[] part = stored.Split(':');
-            using (var kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(pass.ToUpper(), Convert.FromBase64String(part[1]), 10000))
-                return Convert.ToBase64String(kdf.GetBytes(32)) == part[2];
+            return admin_Derive(pass, Convert.FromBase64String(part[1])) == part[2];
+        }
+        private static string admin_Derive(string pass, byte[] salt)
+        {
+            using (var kdf = new System.Security.Cryptography.Rfc2898DeriveBytes(pass.ToUpper(), salt, 10000))
+                return Convert.ToBase64String(kdf.GetBytes(32));
         }
         #endregion
         #region Mariginal
