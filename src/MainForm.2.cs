@@ -15,7 +15,7 @@ namespace IC_Manager_Ver_2
 {
 public partial class MainForm : Form 
 {
-    #region direct contact
+    #region door concierge
     private void dc_btn_padDelete_Click(object sender, EventArgs e)
     {
         // A pad code of 0 means no pad is selected; the delete stops before anything touches the
@@ -108,15 +108,15 @@ public partial class MainForm : Form
             MLA.Update(MLR);
             MLA.Dispose();
 
-            // The selected building's name is collected so the lock list can be rebuilt for the
-            // same building; with nothing selected the name stays empty.
-            string LSN ="";
+            // The selected building's key (its aID) is collected so the lock list can be rebuilt
+            // for the same building; with nothing selected the key stays empty.
+            string aID ="";
             for (int i = 0; i < dc_list_apt.Items.Count; i++)
             {
                 if (dc_list_apt.Items[i].Selected)
-                    LSN = dc_list_apt.Items[i].Name;
+                    aID = dc_list_apt.Items[i].Name;
             }
-            dc_lockListShow(LSN);
+            dc_lockListShow(aID);
 
             // Selections are cleared before dc_lockDisplay so it takes its code 0 branch and
             // blanks the panel.
@@ -131,7 +131,7 @@ public partial class MainForm : Form
     {
     }
     #endregion
-    #region membership_lock
+    #region management_lock
     #region top 
     private void ml_list_apt_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
     {
@@ -274,7 +274,7 @@ public partial class MainForm : Form
         PADA.Connection.Open();
         SQLiteCommand SQLCMD = new SQLiteCommand("begin", PADA.Connection);
         SQLCMD.ExecuteNonQuery();
-        // Same order as the direct-contact pad delete: events first in their own transaction, then
+        // Same order as the DC pad delete: events first in their own transaction, then
         // the pad row through the adapter.
         SQLCMD.CommandText = "delete from t_event where event_pad == " + nowInfo.ml_pad.ToString();
         SQLCMD.ExecuteNonQuery();
@@ -311,7 +311,7 @@ public partial class MainForm : Form
 
     private void ml_btn_delml_Click(object sender, EventArgs e)
     {
-        // Unlike the direct-contact delete, this one also removes the lock's t_userlink rows,
+        // Unlike the DC delete, this one also removes the lock's t_userlink rows,
         // before the events.
         if (nowInfo.ml_code == 0) { return; }
 
@@ -363,14 +363,14 @@ public partial class MainForm : Form
             MLA.Update(MLR);
             MLA.Dispose();
 
-            string LSN = "";
+            string aID = "";
             for (int i = 0; i < ml_list_apt.Items.Count; i++)
             {
                 if (ml_list_apt.Items[i].Selected)
-                    LSN = ml_list_apt.Items[i].Name;
+                    aID = ml_list_apt.Items[i].Name;
             }
 
-            ml_lockListShow(LSN);
+            ml_lockListShow(aID);
 
             // ml_ul is reset too, since the user links were deleted with the lock.
             nowInfo.ml_code = 0;
@@ -470,7 +470,7 @@ public partial class MainForm : Form
                 case "1":
                     Cq++;
                     // This tab turns the type "1" count red at exactly 3000, not 300 as on the
-                    // membership tab.
+                    // ML tab.
                     if (Cq == 3000) jr_text_cq.ForeColor = Color.Red;
                     else jr_text_cq.ForeColor = Color.Black;
                     break;
@@ -521,7 +521,7 @@ public partial class MainForm : Form
 
     private void jr_btn_delml_Click(object sender, EventArgs e)
     {
-        // The same four-step delete as the membership tab: user links, events, pads, then the lock
+        // The same four-step delete as the ML tab: user links, events, pads, then the lock
         // row.
         if (nowInfo.jr_code == 0) { return; }
 
@@ -571,14 +571,14 @@ public partial class MainForm : Form
             MLA.Update(MLR);
             MLA.Dispose();
 
-            string LSN = "";
+            string aID = "";
             for (int i = 0; i < jr_list_apt.Items.Count; i++)
             {
                 if (jr_list_apt.Items[i].Selected)
-                    LSN = jr_list_apt.Items[i].Name;
+                    aID = jr_list_apt.Items[i].Name;
             }
 
-            jr_lockListShow(LSN);
+            jr_lockListShow(aID);
 
             nowInfo.jr_code = 0;
             nowInfo.jr_event = 0;

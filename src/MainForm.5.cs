@@ -101,8 +101,8 @@ namespace IC_Manager_Ver_2
                 // Column 1 holds the user id. Convert.ToInt32 turns a null cell into 0, and a
                 // DBNull cell throws InvalidCastException. The filter is numeric, so no quoting is
                 // needed.
-                string numstr = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 // uID is expected to be unique. If duplicates exist, the last matching row is the
                 // one displayed.
@@ -121,8 +121,8 @@ namespace IC_Manager_Ver_2
 
             if (jru_datagrid.Columns[e.ColumnIndex].Name.Equals("jru_header_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -137,8 +137,8 @@ namespace IC_Manager_Ver_2
 
             if (jru_datagrid.Columns[e.ColumnIndex].Name.Equals("jru_header_idm"))
             {
-                string numstr = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -176,8 +176,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagrid.Columns[e.ColumnIndex].Name.Equals("mlu_header_name"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -192,8 +192,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagrid.Columns[e.ColumnIndex].Name.Equals("mlu_header_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -208,8 +208,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagrid.Columns[e.ColumnIndex].Name.Equals("mlu_header_idm"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagrid.Rows[e.RowIndex].Cells[1].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -253,8 +253,8 @@ namespace IC_Manager_Ver_2
             {
                 // In this grid the user id sits in column 4, not column 1. The cell index has to
                 // follow the column order of this grid.
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -269,8 +269,8 @@ namespace IC_Manager_Ver_2
 
             if (iclu_grid_User.Columns[e.ColumnIndex].Name.Equals("header_ullGrid_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -285,8 +285,8 @@ namespace IC_Manager_Ver_2
 
             if (iclu_grid_User.Columns[e.ColumnIndex].Name.Equals("header_ullGrid_IDM"))
             {
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_User.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -325,8 +325,8 @@ namespace IC_Manager_Ver_2
             {
                 // In the result grids the user id sits in column 4. Name, company and card id are
                 // all derived from it, so they stay consistent per row.
-                string numstr = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -341,8 +341,8 @@ namespace IC_Manager_Ver_2
 
             if (jru_datagridrs.Columns[e.ColumnIndex].Name.Equals("jru_header_rs_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -357,8 +357,8 @@ namespace IC_Manager_Ver_2
 
             if (jru_datagridrs.Columns[e.ColumnIndex].Name.Equals("jru_header_rs_idm"))
             {
-                string numstr = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(jru_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -395,8 +395,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagridrs.Columns[e.ColumnIndex].Name.Equals("mlu_header_rs_name"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -411,8 +411,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagridrs.Columns[e.ColumnIndex].Name.Equals("mlu_header_rs_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -427,8 +427,8 @@ namespace IC_Manager_Ver_2
 
             if (mlu_datagridrs.Columns[e.ColumnIndex].Name.Equals("mlu_header_rs_idm"))
             {
-                string numstr = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(mlu_datagridrs.Rows[e.RowIndex].Cells[4].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -469,8 +469,8 @@ namespace IC_Manager_Ver_2
             {
                 // In the selection grid the user id is in column 3. Changing the column layout
                 // requires updating all three lookups below.
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -485,8 +485,8 @@ namespace IC_Manager_Ver_2
 
             if (iclu_grid_GridSel.Columns[e.ColumnIndex].Name.Equals("selDH_cname"))
             {
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -501,8 +501,8 @@ namespace IC_Manager_Ver_2
 
             if (iclu_grid_GridSel.Columns[e.ColumnIndex].Name.Equals("selDH_IDM"))
             {
-                string numstr = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uID = " + Convert.ToInt32(iclu_grid_GridSel.Rows[e.RowIndex].Cells[3].Value);
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -531,8 +531,8 @@ namespace IC_Manager_Ver_2
                 // Rows here are keyed by card id (uIDM), not user id. The id is spliced into a
                 // quoted filter expression, so a single quote in the value would break the
                 // DataTable.Select syntax.
-                string numstr = "uIDM = '" + dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 // When several users share a card id, the last match wins. The loop keeps
                 // overwriting getRow.
@@ -556,8 +556,8 @@ namespace IC_Manager_Ver_2
 
             if (dce_grid.Columns[e.ColumnIndex].Name.Equals("dce_header_cname"))
             {
-                string numstr = "uIDM = '" + dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -602,18 +602,18 @@ namespace IC_Manager_Ver_2
                 // The card id in column 2 is looked up in the database on every repaint of this
                 // cell. A null result means the card is not registered, and the cell keeps its raw
                 // value.
-                ICMV2DataSet.userRow mluUserRow = mDB.user_GetUser(dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString());
-                if (mluUserRow != null && jru_datagrid.DataSource != null)
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(dce_grid.Rows[e.RowIndex].Cells[2].Value.ToString());
+                if (uRow != null && jru_datagrid.DataSource != null)
                 {
                     // The location comes from the lock-assignment grid's bound table, not from the
                     // database. DataSource must be a DataTable here, or the cast throws. An empty
                     // or unloaded assignment grid leaves the raw location value shown.
-                    DataTable demInfo = (DataTable)jru_datagrid.DataSource;
+                    DataTable linkTable = (DataTable)jru_datagrid.DataSource;
                     // A user may hold several lock assignments. The loop below stops at the first
                     // match, so only the first lock found is shown.
-                    DataRow[] rowdem = demInfo.Select("ul_user = " + mluUserRow.uID);
+                    DataRow[] linkRows = linkTable.Select("ul_user = " + uRow.uID);
                     DataRow rowResult = null;
-                    foreach (DataRow row in rowdem)
+                    foreach (DataRow row in linkRows)
                     {
                         rowResult = row;
                         break;
@@ -648,8 +648,8 @@ namespace IC_Manager_Ver_2
         {
             if (jre_datagrid.Columns[e.ColumnIndex].Name.Equals("jre_header_name"))
             {
-                string numstr = "uIDM = '" + jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -669,8 +669,8 @@ namespace IC_Manager_Ver_2
 
             if (jre_datagrid.Columns[e.ColumnIndex].Name.Equals("jre_header_cname"))
             {
-                string numstr = "uIDM = '" + jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -720,15 +720,15 @@ namespace IC_Manager_Ver_2
 
             if (jre_datagrid.Columns[e.ColumnIndex].Name.Equals("jre_header_location"))
             {
-                ICMV2DataSet.userRow mluUserRow = mDB.user_GetUser(jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString());
-                if (mluUserRow != null)
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(jre_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString());
+                if (uRow != null)
                 {
                     // Event locations here are resolved against jru_datagrid's current table. Rows
                     // for users not loaded in that grid keep their raw value.
-                    DataTable demInfo = (DataTable)jru_datagrid.DataSource;
-                    DataRow[] rowdem = demInfo.Select("ul_user = " + mluUserRow.uID);
+                    DataTable linkTable = (DataTable)jru_datagrid.DataSource;
+                    DataRow[] linkRows = linkTable.Select("ul_user = " + uRow.uID);
                     DataRow rowResult = null;
-                    foreach (DataRow row in rowdem)
+                    foreach (DataRow row in linkRows)
                     {
                         rowResult = row;
                         break;
@@ -761,8 +761,8 @@ namespace IC_Manager_Ver_2
         {
             if (mle_datagrid.Columns[e.ColumnIndex].Name.Equals("mle_header_name"))
             {
-                string numstr = "uIDM = '" + mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -782,8 +782,8 @@ namespace IC_Manager_Ver_2
 
             if (mle_datagrid.Columns[e.ColumnIndex].Name.Equals("mle_header_cname"))
             {
-                string numstr = "uIDM = '" + mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
-                DataRow[] GetRows = uinfoDT.Select(numstr);
+                string filter = "uIDM = '" + mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString() + "'";
+                DataRow[] GetRows = uinfoDT.Select(filter);
                 DataRow getRow = null;
                 foreach (DataRow row in GetRows)
                 {
@@ -826,15 +826,15 @@ namespace IC_Manager_Ver_2
 
             if (mle_datagrid.Columns[e.ColumnIndex].Name.Equals("mle_header_location"))
             {
-                ICMV2DataSet.userRow mluUserRow = mDB.user_GetUser(mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString());
-                if (mluUserRow != null)
+                ICMV2DataSet.userRow uRow = mDB.user_GetUser(mle_datagrid.Rows[e.RowIndex].Cells[2].Value.ToString());
+                if (uRow != null)
                 {
                     // Event locations here are resolved against mlu_datagrid's current table, so
                     // they follow whatever that grid is showing.
-                    DataTable demInfo = (DataTable)mlu_datagrid.DataSource;
-                    DataRow[] rowdem = demInfo.Select("ul_user = " + mluUserRow.uID);
+                    DataTable linkTable = (DataTable)mlu_datagrid.DataSource;
+                    DataRow[] linkRows = linkTable.Select("ul_user = " + uRow.uID);
                     DataRow rowResult = null;
-                    foreach (DataRow row in rowdem)
+                    foreach (DataRow row in linkRows)
                     {
                         rowResult = row;
                         break;

@@ -19,15 +19,15 @@ namespace IC_Manager_Ver_2
         /// </summary>
         private void dce_grid_SelectionChanged(object sender, EventArgs e)
         {
-            int eggCount = dce_grid.Rows.Count;
-           if (eggCount > 0)
+            int rowCount = dce_grid.Rows.Count;
+           if (rowCount > 0)
            {
-               for (int egg = 0; egg < eggCount; egg++)
+               for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)
                {
-                   if (dce_grid.Rows[egg].Selected)
+                   if (dce_grid.Rows[rowIndex].Selected)
                    {
-                       nowInfo.dc_event = Convert.ToInt64(dce_grid.Rows[egg].Cells[0].Value);
-                       dce_EventView(egg);
+                       nowInfo.dc_event = Convert.ToInt64(dce_grid.Rows[rowIndex].Cells[0].Value);
+                       dce_EventView(rowIndex);
                             
                    }
                     
@@ -38,16 +38,16 @@ namespace IC_Manager_Ver_2
 
         private void jre_datagrid_SelectionChanged(object sender, EventArgs e)
         {
-            int eggCount = jre_datagrid.Rows.Count;
-            if (eggCount > 0)
+            int rowCount = jre_datagrid.Rows.Count;
+            if (rowCount > 0)
             {
-                for (int egg = 0; egg < eggCount; egg++)
+                for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)
                 {
-                    if (jre_datagrid.Rows[egg].Selected)
+                    if (jre_datagrid.Rows[rowIndex].Selected)
                     {
 
-                        nowInfo.jr_event = Convert.ToInt64(jre_datagrid.Rows[egg].Cells[0].Value);
-                        jre_EventView(egg);
+                        nowInfo.jr_event = Convert.ToInt64(jre_datagrid.Rows[rowIndex].Cells[0].Value);
+                        jre_EventView(rowIndex);
           
                     }
                 }
@@ -57,16 +57,16 @@ namespace IC_Manager_Ver_2
 
         private void mle_datagrid_SelectionChanged(object sender, EventArgs e)
         {
-            int eggCount = mle_datagrid.Rows.Count;
-            if (eggCount > 0)
+            int rowCount = mle_datagrid.Rows.Count;
+            if (rowCount > 0)
             {
-                for (int egg = 0; egg < eggCount; egg++)
+                for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)
                 {
-                    if (mle_datagrid.Rows[egg].Selected)
+                    if (mle_datagrid.Rows[rowIndex].Selected)
                     {
 
-                        nowInfo.ml_event = Convert.ToInt64(mle_datagrid.Rows[egg].Cells[0].Value);
-                        mle_EventView(egg);
+                        nowInfo.ml_event = Convert.ToInt64(mle_datagrid.Rows[rowIndex].Cells[0].Value);
+                        mle_EventView(rowIndex);
           
                     }
                 }
@@ -81,17 +81,17 @@ namespace IC_Manager_Ver_2
         private void icle_grid_Event_SelectionChanged(object sender, EventArgs e)
         {
 
-            int eggCount = icle_grid_Event.Rows.Count;
+            int rowCount = icle_grid_Event.Rows.Count;
             
-            if (eggCount > 0)
+            if (rowCount > 0)
             {
-                for (int egg = 0; egg < eggCount; egg++)
+                for (int rowIndex = 0; rowIndex < rowCount; rowIndex++)
                 {
-                    if (icle_grid_Event.Rows[egg].Selected)
+                    if (icle_grid_Event.Rows[rowIndex].Selected)
                     {
 
-                        nowInfo.eventIC = Convert.ToInt32(icle_grid_Event.Rows[egg].Cells[0].Value);
-                        icle_EventView(egg);
+                        nowInfo.eventIC = Convert.ToInt32(icle_grid_Event.Rows[rowIndex].Cells[0].Value);
+                        icle_EventView(rowIndex);
                         
                     }
 
@@ -316,9 +316,9 @@ namespace IC_Manager_Ver_2
                     jru_text_cname.Text = jru_datagrid.Rows[no].Cells[4].FormattedValue.ToString();
                     // Column 7 holds a type code: 0 selects index 0, and both 1 and -1 select
                     // index 1. Any other code leaves the combo box unchanged.
-                    int a = Convert.ToInt32(jru_datagrid.Rows[no].Cells[7].Value);
+                    int typeCode = Convert.ToInt32(jru_datagrid.Rows[no].Cells[7].Value);
                     PictureSet(jru_text_idm.Text + "p.png", 5);
-                    switch (a)
+                    switch (typeCode)
                     {
                         case 0:
                             jru_text_type.SelectedIndex = 0;
@@ -362,9 +362,9 @@ namespace IC_Manager_Ver_2
                     mlu_text_location.Text = mlu_datagrid.Rows[no].Cells[6].Value.ToString();
                     mlu_text_name.Text = mlu_datagrid.Rows[no].Cells[5].FormattedValue.ToString();
                     mlu_text_cname.Text = mlu_datagrid.Rows[no].Cells[4].FormattedValue.ToString();
-                    int a = Convert.ToInt32(mlu_datagrid.Rows[no].Cells[7].Value);
+                    int typeCode = Convert.ToInt32(mlu_datagrid.Rows[no].Cells[7].Value);
                     PictureSet(mlu_text_idm.Text + "p.png", 3);
-                    switch (a)
+                    switch (typeCode)
                     {
                         case 0:
                             mlu_text_type.SelectedIndex = 0;
@@ -414,8 +414,8 @@ namespace IC_Manager_Ver_2
                     
                     // This grid also accepts code 2 and maps it to index 2; -1 still falls back to
                     // index 1.
-                    int a = Convert.ToInt32(iclu_grid_User.Rows[no].Cells[7].Value);
-                    switch (a)
+                    int typeCode = Convert.ToInt32(iclu_grid_User.Rows[no].Cells[7].Value);
+                    switch (typeCode)
                     {
                         case 0:
                             iclu_combo_species.SelectedIndex = 0;
@@ -543,30 +543,30 @@ namespace IC_Manager_Ver_2
                 // Each byte becomes two uppercase hex digits plus a space, so byte k starts at
                 // character 3*k. For the sample frame "07 02 01 30 5C 01 3E 40 12 83 DC 27 03",
                 // byte 7 starts at 21.
-                String aa = "";
+                String hexFrame = "";
                 foreach (byte data in args.data)
                 {
 
-                    aa = aa + data.ToString("X2") + " ";
+                    hexFrame = hexFrame + data.ToString("X2") + " ";
 
                 }
 
-                //->aa--> ->07 02 01 30 5C 01 3E 40 12 83 DC 27 03 -> 
-                if (aa.Substring(21, 2) == "02")
+                //->hexFrame--> ->07 02 01 30 5C 01 3E 40 12 83 DC 27 03 -> 
+                if (hexFrame.Substring(21, 2) == "02")
                 {
                     // Substring(6, 14) takes bytes 2 to 6 as text, e.g. "01 30 5C 01 3E" from the
                     // sample frame. This needs a frame of at least 8 bytes, or Substring throws.
-                    rec_data = rec_data + aa.Substring(6, 14);
+                    rec_data = rec_data + hexFrame.Substring(6, 14);
                     
                 }
-                else if (aa.Substring(21, 2) == "03")
+                else if (hexFrame.Substring(21, 2) == "03")
                 {
                     //05 03 51 00 7C 07 16 98 5F 86 DE 2F 03
                     if (rec_data == "")
                     {
                         // With nothing collected yet, the end frame carries the whole ID in bytes
                         // 2 to 6, e.g. "51 00 7C 07 16" from the sample in the comment above.
-                        rec_data = rec_data + aa.Substring(6, 14);
+                        rec_data = rec_data + hexFrame.Substring(6, 14);
                         // Any "FF FF" pair is removed from the collected text, so it can end up
                         // shorter than 14 characters.
                         rec_data = rec_data.Replace("FF FF", "");
@@ -576,7 +576,7 @@ namespace IC_Manager_Ver_2
                     {
                         // When a "02" frame came first, Substring(5, 9) adds the 9 characters that
                         // start at index 5 to what was collected.
-                        rec_data = rec_data + aa.Substring(5, 9);
+                        rec_data = rec_data + hexFrame.Substring(5, 9);
                     }
                     // Anything of 10 characters or less is dropped and no handler runs. rec_data
                     // is always cleared after an end frame, so a read never spills into the next
@@ -721,20 +721,20 @@ namespace IC_Manager_Ver_2
             nowInfo.pade = 0;
             nowInfo.eventEnt = 0;
             ent_list_pade.Items.Clear();
-            string aa;
-            foreach (ICMV2DataSet.padERow aT in eD)
+            string strItem;
+            foreach (ICMV2DataSet.padERow pT in eD)
             {
-                aa = aT.peName + "  [ ";
+                strItem = pT.peName + "  [ ";
                 if (eT.eTemp2 != "")
                 {
-                    aa = aa + eT.eTemp2 + " ]";
+                    strItem = strItem + eT.eTemp2 + " ]";
                 }
                 else
                 {
-                    aa = aa + eT.eName + " ]";
+                    strItem = strItem + eT.eName + " ]";
                 }
 
-                ent_list_pade.Items.Add(aT.peID.ToString(), aa, 0);
+                ent_list_pade.Items.Add(pT.peID.ToString(), strItem, 0);
             }
             eD.Dispose();
 
@@ -756,8 +756,8 @@ namespace IC_Manager_Ver_2
 
                 long start = DateTime.Now.Ticks;
                 dt.DefaultView.Sort = "ent_Time,ent_ID asc";
-                DataTable ullDT = dt.DefaultView.ToTable();
-                ente_grid.DataSource = ullDT;
+                DataTable dT = dt.DefaultView.ToTable();
+                ente_grid.DataSource = dT;
                 long finish = DateTime.Now.Ticks;
                 Console.WriteLine("ull 바인딩 :{0} sec", (finish - start) / 10000000.0);
 
@@ -779,27 +779,26 @@ namespace IC_Manager_Ver_2
                 // Column 1 holds a compact timestamp. It is split with inserts applied from right
                 // to left so earlier positions stay valid: "2401021530" becomes "24-01-02 15:30".
                 // Values shorter than 9 characters make Insert throw.
-                string ddd = ente_grid.Rows[e.RowIndex].Cells[1].Value.ToString().Insert(8, ":").Insert(6, " ")
+                e.Value = ente_grid.Rows[e.RowIndex].Cells[1].Value.ToString().Insert(8, ":").Insert(6, " ")
                     .Insert(4, "-").Insert(2, "-");
-                e.Value = ddd; 
             }
             if (ente_grid.Columns[e.ColumnIndex].Name.Equals("header_entEname"))
             {
                 
                 // Looks up the card ID from column 3 in uinfoDT. If several rows match, the last
                 // one wins; if none match, the original value is kept.
-                string a2 = "uIDM = '" + ente_grid.Rows[e.RowIndex].Cells[3].Value.ToString() + "'";
-                System.Data.DataRow[] foundRows = uinfoDT.Select(a2);
-                System.Data.DataRow favrow = null;
+                string filter = "uIDM = '" + ente_grid.Rows[e.RowIndex].Cells[3].Value.ToString() + "'";
+                System.Data.DataRow[] foundRows = uinfoDT.Select(filter);
+                System.Data.DataRow foundRow = null;
                 foreach (System.Data.DataRow row in foundRows)
                 {
-                    favrow = row;
+                    foundRow = row;
                 }
 
 
-                if (favrow != null)
+                if (foundRow != null)
                 {
-                    e.Value = favrow[2].ToString();
+                    e.Value = foundRow[2].ToString();
                     if ((string)e.Value == "")
                     {
                         e.Value = "휴것당신";
@@ -808,18 +807,18 @@ namespace IC_Manager_Ver_2
             }
             if (ente_grid.Columns[e.ColumnIndex].Name.Equals("header_entEcname"))
             {
-                string a2 = "uIDM = '" + ente_grid.Rows[e.RowIndex].Cells[3].Value.ToString() + "'";
-                System.Data.DataRow[] foundRows = uinfoDT.Select(a2);
-                System.Data.DataRow favrow = null;
+                string filter = "uIDM = '" + ente_grid.Rows[e.RowIndex].Cells[3].Value.ToString() + "'";
+                System.Data.DataRow[] foundRows = uinfoDT.Select(filter);
+                System.Data.DataRow foundRow = null;
                 foreach (System.Data.DataRow row in foundRows)
                 {
-                    favrow = row;
+                    foundRow = row;
                 }
 
 
-                if (favrow != null)
+                if (foundRow != null)
                 {
-                    e.Value = favrow[3].ToString();
+                    e.Value = foundRow[3].ToString();
                     if ((string)e.Value == "")
                     {
                         e.Value = "";
@@ -910,7 +909,7 @@ namespace IC_Manager_Ver_2
             // Deletion order: events first, then pads, then the entrance row. Each delete is
             // committed on its own, so a failure part way leaves the earlier steps done.
             ICMV2DataSetTableAdapters.eventEntTableAdapter taE = new ICMV2DataSetTableAdapters.eventEntTableAdapter();
-            ICMV2DataSetTableAdapters.padETableAdapter taI = new ICMV2DataSetTableAdapters.padETableAdapter();
+            ICMV2DataSetTableAdapters.padETableAdapter taP = new ICMV2DataSetTableAdapters.padETableAdapter();
 
             taE.Connection.Open();
             System.Data.SQLite.SQLiteCommand mySqlCommand = new System.Data.SQLite.SQLiteCommand("begin", taE.Connection);
@@ -925,8 +924,8 @@ namespace IC_Manager_Ver_2
 
             // The same command object is reused on the pad adapter's connection, and its
             // parameters are cleared between statements.
-            mySqlCommand.Connection = taI.Connection;
-            taI.Connection.Open();
+            mySqlCommand.Connection = taP.Connection;
+            taP.Connection.Open();
             mySqlCommand.CommandText = "begin";
             mySqlCommand.ExecuteNonQuery();
             mySqlCommand.CommandText = "delete from pade where ent_id == @entId";
@@ -935,7 +934,7 @@ namespace IC_Manager_Ver_2
             mySqlCommand.Parameters.Clear();
             mySqlCommand.CommandText = "commit";
             mySqlCommand.ExecuteNonQuery();
-            taI.Connection.Close();
+            taP.Connection.Close();
 
             ICMV2DataSet.entranceRow eT = mDB.ent_GetEntranceOne(nowInfo.entrance);
             eT.Delete();

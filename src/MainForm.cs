@@ -525,8 +525,8 @@ namespace IC_Manager_Ver_2
 
             ent_StorageSize();
             icl_aptListShow();
-            // Each tab puts usbStatus into its own state (READY, READY+1, +3, +5), and the device
-            // handlers presumably act according to which page is active.
+            // Each tab puts usbStatus into its own state (READY, READY+1, +3, +5), and DT_Funtion
+            // passes a card read to the search of the page that is active.
             usbStatus = Data.USB_READY;
 
             ente_combo.Items.Add(langAr[36]);
@@ -607,12 +607,12 @@ namespace IC_Manager_Ver_2
             int id = Convert.ToInt32(aID);
             this.nowInfo.apt = id;
 
-            ICMV2DataSet.lockDataTable adb_table = mDB.lock_GetLock(id);
-            ICMV2DataSet.lockRow[] lock_row = (ICMV2DataSet.lockRow[])adb_table.Select("", "lSn asc");
+            ICMV2DataSet.lockDataTable lock_table = mDB.lock_GetLock(id);
+            ICMV2DataSet.lockRow[] lock_row = (ICMV2DataSet.lockRow[])lock_table.Select("", "lSn asc");
             foreach (ICMV2DataSet.lockRow row in lock_row) {
                 icl_list_icLock.Items.Add(row.lID.ToString(), row.lSn, 0);
             }
-            adb_table.Dispose();
+            lock_table.Dispose();
             nowInfo.iclock = 0;
             nowInfo.padi = 0;
             nowInfo.uul = 0;
@@ -626,11 +626,11 @@ namespace IC_Manager_Ver_2
             // int.MaxValue would wrap.
             this.nowInfo.apt =(int)id;
 
-            MGMV2DataSet.t_lockDataTable adb_table = mDB.ml_getMLTable(id);
-            foreach (MGMV2DataSet.t_lockRow row in adb_table) { 
+            MGMV2DataSet.t_lockDataTable lock_table = mDB.ml_getMLTable(id);
+            foreach (MGMV2DataSet.t_lockRow row in lock_table) { 
                 ml_list_room.Items.Add(row.lock_code.ToString(), row.lock_SN, 0);
             }
-            adb_table.Dispose();
+            lock_table.Dispose();
             nowInfo.ml_code = 0;
             nowInfo.ml_pad = 0;
             nowInfo.ml_ul = 0;
@@ -642,11 +642,11 @@ namespace IC_Manager_Ver_2
             long id = Convert.ToInt64(aID);
             nowInfo.apt = (int)id;
 
-            MGMV2DataSet.t_lockDataTable adb_table = mDB.jr_getJRTable(id);
-            foreach (MGMV2DataSet.t_lockRow row in adb_table) {
+            MGMV2DataSet.t_lockDataTable lock_table = mDB.jr_getJRTable(id);
+            foreach (MGMV2DataSet.t_lockRow row in lock_table) {
                 jr_list_room.Items.Add(row.lock_code.ToString(), row.lock_SN, 0);
             }
-            adb_table.Dispose();
+            lock_table.Dispose();
             nowInfo.jr_code = 0;
             nowInfo.jr_pad = 0;
             nowInfo.jr_ul = 0;
@@ -658,11 +658,11 @@ namespace IC_Manager_Ver_2
             long id = Convert.ToInt64(aID);
             this.nowInfo.apt =(int)id;
 
-            MGMV2DataSet.t_lockDataTable adb_table = mDB.dc_getDCTable(id);
-            foreach (MGMV2DataSet.t_lockRow row in adb_table) {
+            MGMV2DataSet.t_lockDataTable lock_table = mDB.dc_getDCTable(id);
+            foreach (MGMV2DataSet.t_lockRow row in lock_table) {
                 dc_list_sn.Items.Add(row.lock_code.ToString(), row.lock_SN, 0);
             }
-            adb_table.Dispose();
+            lock_table.Dispose();
             nowInfo.dc_code = 0;
             nowInfo.dc_pad = 0;
             nowInfo.dc_event = 0;
@@ -675,8 +675,8 @@ namespace IC_Manager_Ver_2
             int aptCount =ds.Count;
             if (aptCount < 1) {
                 MessageBox.Show(msgAr[2] + " \r\n" + msgAr[3]);
-                ManageApt a = new ManageApt(this);
-                a.ShowDialog();
+                ManageApt ma = new ManageApt(this);
+                ma.ShowDialog();
                 return;
             }
             
@@ -686,17 +686,17 @@ namespace IC_Manager_Ver_2
         private void menu_SaveToFile_Click(object sender, EventArgs e) {
             // Tab indices 1, 3 and 4 are the IC-lock, ML and JR pages; each gets its own ManageOP
             // mode code (21, 25, 30). Other tabs do nothing.
-            if (main_tab.SelectedIndex == 1) {//IC LOCK
+            if (main_tab.SelectedIndex == Data.TAB_IC_LOCK) {//IC LOCK
                 ManageOP op = new ManageOP(this,"",21 );
                 op.ShowDialog();
                 return;
             }
-            else if (main_tab.SelectedIndex == 3) {
+            else if (main_tab.SelectedIndex == Data.TAB_ML) {
                 ManageOP op = new ManageOP(this, "", 25);
                 op.ShowDialog();
                 return;
             }
-            else if (main_tab.SelectedIndex == 4){
+            else if (main_tab.SelectedIndex == Data.TAB_JR){
                 ManageOP op = new ManageOP(this, "", 30);
                 op.ShowDialog();
                 return;
@@ -704,7 +704,7 @@ namespace IC_Manager_Ver_2
         }
 
         private void menu_SaveToCsv_Click(object sender, EventArgs e) {
-            if (main_tab.SelectedIndex == 1) {
+            if (main_tab.SelectedIndex == Data.TAB_IC_LOCK) {
                 // A splitter distance of 0 means the left pane is collapsed, and it picks the
                 // alternate export mode (23 vs 22, 27 vs 26, 29 vs 28). Nothing happens when no
                 // lock is selected.
@@ -724,7 +724,7 @@ namespace IC_Manager_Ver_2
 
                 }
             }
-            else if (main_tab.SelectedIndex == 2) {
+            else if (main_tab.SelectedIndex == Data.TAB_ENTRANCE) {
                 if (nowInfo.entrance != 0) {
                     // Passes nowInfo.iclock, not the entrance ID, even though the guard checks
                     // nowInfo.entrance.
@@ -733,7 +733,7 @@ namespace IC_Manager_Ver_2
                     return;
                 }
             }
-            else if (main_tab.SelectedIndex == 3) {
+            else if (main_tab.SelectedIndex == Data.TAB_ML) {
                 if (splitContainer3.SplitterDistance == 0) {
                     if (nowInfo.ml_code != 0) {
                         ManageOP op = new ManageOP(this, nowInfo.ml_code.ToString(), 27);
@@ -750,7 +750,7 @@ namespace IC_Manager_Ver_2
                 }
             }
 
-            else if (main_tab.SelectedIndex == 4){
+            else if (main_tab.SelectedIndex == Data.TAB_JR){
                 if (splitContainer4.SplitterDistance == 0) {
                     if (nowInfo.jr_code != 0) {
                         ManageOP op = new ManageOP(this, nowInfo.jr_code.ToString(), 29);
@@ -855,7 +855,7 @@ namespace IC_Manager_Ver_2
         /// 5 is the DC page, which has only one mode.
         /// </summary>
         private void 현재화면출력ToolStripMenuItem_Click(object sender, EventArgs e) {
-            if (main_tab.SelectedIndex == 1) {
+            if (main_tab.SelectedIndex == Data.TAB_IC_LOCK) {
                 if (splitContainer1.SplitterDistance == 0) {
                     if (nowInfo.iclock != 0) {
                         ManageOP op = new ManageOP(this, nowInfo.iclock.ToString(), 32);
@@ -872,14 +872,14 @@ namespace IC_Manager_Ver_2
 
                 }
             }
-            else if (main_tab.SelectedIndex == 2) {
+            else if (main_tab.SelectedIndex == Data.TAB_ENTRANCE) {
                 if (nowInfo.entrance != 0) {
                     ManageOP op = new ManageOP(this, nowInfo.iclock.ToString(), 33);
                     op.ShowDialog();
                     return;
                 }
             }
-            else if (main_tab.SelectedIndex == 3) {
+            else if (main_tab.SelectedIndex == Data.TAB_ML) {
                 if (splitContainer3.SplitterDistance == 0) {
                     if (nowInfo.ml_code != 0) {
                         ManageOP op = new ManageOP(this, nowInfo.ml_code.ToString(), 35);
@@ -895,7 +895,7 @@ namespace IC_Manager_Ver_2
                     }
                 }
             }
-            else if (main_tab.SelectedIndex == 4) {
+            else if (main_tab.SelectedIndex == Data.TAB_JR) {
                 if (splitContainer4.SplitterDistance == 0) {
                     if (nowInfo.jr_code != 0) {
                         ManageOP op = new ManageOP(this, nowInfo.jr_code.ToString(), 37);
@@ -911,7 +911,7 @@ namespace IC_Manager_Ver_2
                     }
                 }
             }
-            else if (main_tab.SelectedIndex == 5) {
+            else if (main_tab.SelectedIndex == Data.TAB_DC) {
                 if (nowInfo.dc_code != 0) {
                     ManageOP op = new ManageOP(this, nowInfo.dc_code.ToString(), 38);
                     op.ShowDialog();
@@ -996,13 +996,13 @@ namespace IC_Manager_Ver_2
             MGMV2DataSet.t_eventDataTable e_table = mDB.ml_GetEventTable_ML(Dc_Code);
             // The DC page reads the same ML-table lookups by code; ml_getMLRow's result is used
             // without a null check, so an unknown code fails here.
-            MGMV2DataSet.t_lockRow ml_table = mDB.ml_getMLRow(Dc_Code);
+            MGMV2DataSet.t_lockRow MLR = mDB.ml_getMLRow(Dc_Code);
 
             // The long code is cast through int, so codes above int.MaxValue are truncated when
             // written back.
-            nowInfo.dc_code = (int)ml_table.lock_code;
-            dc_text_sn.Text = ml_table.lock_SN;
-            dc_text_lk.Text = ml_table.lock_LN;
+            nowInfo.dc_code = (int)MLR.lock_code;
+            dc_text_sn.Text = MLR.lock_SN;
+            dc_text_lk.Text = MLR.lock_LN;
             dc_GridEventView(e_table);
         }
 
@@ -1010,7 +1010,7 @@ namespace IC_Manager_Ver_2
             MGMV2DataSet.t_padDataTable pad_table = mDB.ml_getPadTable_ml(lcode);
 
             // The row is fetched but never used in this method.
-            MGMV2DataSet.t_lockRow ml_table = mDB.ml_getMLRow(lcode);
+            MGMV2DataSet.t_lockRow MLR = mDB.ml_getMLRow(lcode);
 
             nowInfo.dc_pad = 0;
             nowInfo.dc_event = 0;
