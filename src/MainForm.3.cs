@@ -32,29 +32,28 @@ namespace IC_Manager_Ver_2 {
             else
             {
                 //storに関するイベント削除
-                padITableAdapter t1 = new padITableAdapter();
-                t1.Connection.Open();
-                SQLiteCommand com = new SQLiteCommand("begin", t1.Connection);
+                padITableAdapter padIAdapter = new padITableAdapter();
+                padIAdapter.Connection.Open();
+                SQLiteCommand com = new SQLiteCommand("begin", padIAdapter.Connection);
                 com.ExecuteNonQuery();
                 com.CommandText = "delete from eventIC where piID == " + nowInfo.padi.ToString();
                 com.ExecuteNonQuery();
                 com.CommandText = "commit";
                 com.ExecuteNonQuery();
-                t1.Connection.Close();
+                padIAdapter.Connection.Close();
 
                 //stor削除
-                ICMV2DataSet.padIRow r1 = mDB.pi_GetPadOne(nowInfo.padi);
-                r1.Delete();
-                t1.Update(r1);
-                t1.Dispose();
+                ICMV2DataSet.padIRow padRow = mDB.pi_GetPadOne(nowInfo.padi);
+                padRow.Delete();
+                padIAdapter.Update(padRow);
+                padIAdapter.Dispose();
                 // The selection is cleared and the pad list and event grid are reloaded so they no
                 // longer show the deleted pad.
                 nowInfo.padi = 0;
                 nowInfo.eventIC = 0;
                 icl_PadListShow(nowInfo.iclock);
 
-                ICMV2DataSet.eventICDataTable d1 = mDB.eic_GetEvent(nowInfo.iclock);
-                icl_GridEventView(d1);
+                icl_GridEventView(mDB.eic_GetEvent(nowInfo.iclock));
             }
         }
 
@@ -119,9 +118,9 @@ namespace IC_Manager_Ver_2 {
                 ICMV2DataSet.lockRow t_Row = mDB.lock_GetLockOne(lid);
                 t_Row.Delete();
 
-                lockTableAdapter a1 = new lockTableAdapter();
-                a1.Update(t_Row);
-                a1.Dispose();
+                lockTableAdapter lockA1 = new lockTableAdapter();
+                lockA1.Update(t_Row);
+                lockA1.Dispose();
 
                 //リストビュー項目更新
                 String t_apt = "";
@@ -789,8 +788,8 @@ namespace IC_Manager_Ver_2 {
                 }
 
                 //ロック番号
-                String lockID = FileDate[1].Substring(16); ;
-                int lockID2 = 0;
+                String serial = FileDate[1].Substring(16); ;
+                int lockID = 0;
 
                 String tempStr;
 
@@ -799,19 +798,19 @@ namespace IC_Manager_Ver_2 {
                 {
                     // The lock row is created only when none exists for this apartment and serial;
                     // it is then read back so the database-assigned lID can be used.
-                    if (mDB.lock_GetLock(aptTemp, lockID) == null)
+                    if (mDB.lock_GetLock(aptTemp, serial) == null)
                     {
                         ICMV2DataSet.lockDataTable t_Table = mDB.lock_GetLock();
                         ICMV2DataSet.lockRow t_Row = t_Table.NewlockRow();
                         lockTableAdapter t_lockA = new lockTableAdapter();
-                        t_Row.lSn = lockID;
+                        t_Row.lSn = serial;
                         t_Row.aID = aptTemp;
                         t_Table.AddlockRow(t_Row);
                         t_lockA.Update(t_Table);
                         t_Table.Dispose();
                         t_lockA.Dispose();
                     }
-                    lockID2 = (int)(mDB.lock_GetLock(aptTemp, lockID).lID);
+                    lockID = (int)(mDB.lock_GetLock(aptTemp, serial).lID);
 
                     //IDM抽出IDMが登録されているファイル部for管理者(0) ex) file[7]
                     int adminFileGet = 0;
@@ -837,7 +836,7 @@ namespace IC_Manager_Ver_2 {
                         }
                     }
 
-                    ConnectionAdd(idmAr,lockID2,adminFileGet);
+                    ConnectionAdd(idmAr,lockID,adminFileGet);
 
                     //IDM抽出IDMが登録されているファイル部for利用者(1) ex) file[15]
 
@@ -870,7 +869,7 @@ namespace IC_Manager_Ver_2 {
                     }
 
 
-                    ConnectionAdd(idmAr, lockID2, adminFileGet);
+                    ConnectionAdd(idmAr, lockID, adminFileGet);
 
 
                     idmCount1 = 0;
@@ -902,7 +901,7 @@ namespace IC_Manager_Ver_2 {
                         }
 
 
-                        ConnectionAdd(idmAr, lockID2, 2);
+                        ConnectionAdd(idmAr, lockID, 2);
 
                     }
                 }
@@ -912,13 +911,13 @@ namespace IC_Manager_Ver_2 {
                 {
                     // Management Lock files go to the t_lock table with lock_type 0, using the
                     // serial as both lock_SN and lock_LN.
-                    if (mDB.ml_getMLRow(aptTemp, lockID) == null)
+                    if (mDB.ml_getMLRow(aptTemp, serial) == null)
                     {
                         MGMV2DataSet.t_lockDataTable t_Table = mDB.ml_getMLTable();
                         MGMV2DataSet.t_lockRow t_Row = t_Table.Newt_lockRow();
                         t_lockTableAdapter t_lockA = new t_lockTableAdapter();
-                        t_Row.lock_SN = lockID;
-                        t_Row.lock_LN = lockID;
+                        t_Row.lock_SN = serial;
+                        t_Row.lock_LN = serial;
                         t_Row.lock_apt = aptTemp;
                         t_Row.lock_type = 0;
                         t_Table.Addt_lockRow(t_Row);
@@ -928,7 +927,7 @@ namespace IC_Manager_Ver_2 {
                     }
                     // lock_code is read back after the insert so the links refer to the stored
                     // row.
-                    lockID2 = (int)(mDB.ml_getMLRow(aptTemp, lockID).lock_code);
+                    lockID = (int)(mDB.ml_getMLRow(aptTemp, serial).lock_code);
 
                     //IDM抽出IDMが登録されているファイル部for管理者(0) ex) file[7]
                     int adminFileGet = 0;
@@ -954,7 +953,7 @@ namespace IC_Manager_Ver_2 {
                         }
                     }
 
-                    ConnectionAddML(idmAr, lockID2, adminFileGet);
+                    ConnectionAddML(idmAr, lockID, adminFileGet);
 
                     //IDM抽出IDMが登録されているファイル部for利用者(1) ex) file[15]
 
@@ -985,7 +984,7 @@ namespace IC_Manager_Ver_2 {
                     }
 
 
-                    ConnectionAddML(idmAr, lockID2, adminFileGet);
+                    ConnectionAddML(idmAr, lockID, adminFileGet);
 
                     idmCount1 = 0;
                     j = 0;
@@ -995,13 +994,13 @@ namespace IC_Manager_Ver_2 {
                 {
                     // JR-M locks also go to t_lock, with lock_type 1 to tell them apart from
                     // Management Locks.
-                    if (mDB.jr_getJRRow(aptTemp, lockID) == null)
+                    if (mDB.jr_getJRRow(aptTemp, serial) == null)
                     {
                         MGMV2DataSet.t_lockDataTable t_Table = mDB.ml_getMLTable();
                         MGMV2DataSet.t_lockRow t_Row = t_Table.Newt_lockRow();
                         t_lockTableAdapter t_lockA = new t_lockTableAdapter();
-                        t_Row.lock_SN = lockID;
-                        t_Row.lock_LN = lockID;
+                        t_Row.lock_SN = serial;
+                        t_Row.lock_LN = serial;
                         t_Row.lock_apt = aptTemp;
                         t_Row.lock_type = 1;
                         t_Table.Addt_lockRow(t_Row);
@@ -1009,7 +1008,7 @@ namespace IC_Manager_Ver_2 {
                         t_Table.Dispose();
                         t_lockA.Dispose();
                     }
-                    lockID2 = (int)(mDB.jr_getJRRow(aptTemp, lockID).lock_code);
+                    lockID = (int)(mDB.jr_getJRRow(aptTemp, serial).lock_code);
                     int idmCount1 = 0;
                     int j = 0;
                     for (int i = 7; i < 12; i++)
@@ -1029,7 +1028,7 @@ namespace IC_Manager_Ver_2 {
                             tempAr[j++] = tempStr;
                         }
                     }
-                    ConnectionAddJR(tempAr, lockID2, 0);
+                    ConnectionAddJR(tempAr, lockID, 0);
 
                     idmCount1 = 0;
                     j = 0;
@@ -1054,7 +1053,7 @@ namespace IC_Manager_Ver_2 {
                             tempAr[j++] = tempStr;
                         }
                     }
-                    ConnectionAddJR(tempAr, lockID2, 1);
+                    ConnectionAddJR(tempAr, lockID, 1);
 
                     idmCount1 = 0;
                     j = 0;

@@ -28,12 +28,12 @@ namespace IC_Manager_Ver_2
             beginCom.CommandText = "update UserLinkLock set ull_Temp1 = \"d\" where lid == " + lID + " AND ull_Type ==\"" + type + "\"";
             beginCom.ExecuteNonQuery();
             //2.add card value to database
-            foreach (string a in idm)
+            foreach (string cardIdm in idm)
             {
-                if (a != null)
+                if (cardIdm != null)
                 {
                     // The cast assumes every card in idm already has a user row.
-                    int uID = (int)mDB.user_GetUser(a).uID;
+                    int uID = (int)mDB.user_GetUser(cardIdm).uID;
                     //new a card
                     if (mDB.ull_GetUll(lID, uID) == null)
                     {
@@ -76,11 +76,11 @@ namespace IC_Manager_Ver_2
             beginCom.CommandText = "update UserLinkLock set ull_Temp1 = \"d\" where lid == " + lID;
             beginCom.ExecuteNonQuery();
             //2.add card value to database
-            foreach (string a in idm)
+            foreach (string cardIdm in idm)
             {
-                if (a != null)
+                if (cardIdm != null)
                 {
-                    int uID = (int)mDB.user_GetUser(a).uID;
+                    int uID = (int)mDB.user_GetUser(cardIdm).uID;
                     //new a card
                     if (mDB.ull_GetUll(lID, uID) == null)
                     {
@@ -127,11 +127,11 @@ namespace IC_Manager_Ver_2
             beginCom.CommandText = "update t_userlink set ul_temp = \"d\" where ul_lock == " + lID + " AND ul_type ==\"" + type + "\"";
             beginCom.ExecuteNonQuery();
             //2.add card value to database
-            foreach (string a in idm)
+            foreach (string cardIdm in idm)
             {
-                if (a != null)
+                if (cardIdm != null)
                 {
-                    int uID = (int)mDB.user_GetUser(a).uID;
+                    int uID = (int)mDB.user_GetUser(cardIdm).uID;
                     //new a card
                     if (mDB.ml_getULrow(lID, uID) == null)
                     {
@@ -173,11 +173,11 @@ namespace IC_Manager_Ver_2
             beginCom.CommandText = "update t_userlink set ul_temp = \"d\" where ul_lock == " + lID;
             beginCom.ExecuteNonQuery();
             //2.add card value to database
-            foreach (string a in idm)
+            foreach (string cardIdm in idm)
             {
-                if (a != null)
+                if (cardIdm != null)
                 {
-                    int uID = (int)mDB.user_GetUser(a).uID;
+                    int uID = (int)mDB.user_GetUser(cardIdm).uID;
                     //new a card
                     if (mDB.ml_getULrow(lID, uID) == null)
                     {
@@ -219,11 +219,11 @@ namespace IC_Manager_Ver_2
             beginCom.CommandText = "update t_userlink set ul_temp = \"d\" where ul_lock == " + lID;
             beginCom.ExecuteNonQuery();
             //2.add card value to database
-            foreach (string a in idm)
+            foreach (string cardIdm in idm)
             {
-                if (a != null)
+                if (cardIdm != null)
                 {
-                    int uID = (int)mDB.user_GetUser(a).uID;
+                    int uID = (int)mDB.user_GetUser(cardIdm).uID;
                     //new a card
                     if (mDB.ml_getULrow(lID, uID) == null)
                     {
@@ -294,8 +294,8 @@ namespace IC_Manager_Ver_2
         /// </summary>
         private void ReadFileEvent(string path, int[] aptNo)
         {
-            string dt;
-            foreach (int f in aptNo)
+            string status;
+            foreach (int aptID in aptNo)
             {
                 System.IO.StreamReader reader = null;
                 int i = 0;
@@ -334,7 +334,7 @@ namespace IC_Manager_Ver_2
                 // 123456". This string names the import batch and is also the duplicate key.
                 padTime = padTime.Insert(6, " ").Insert(4, "-").Insert(2, "-");
 
-                int evID1 = 0, evCount = 0, evIndex = 0;
+                int lockID = 0, evCount = 0, evIndex = 0;
                 if (modelType == 1)
                 {
                     #region IC_Lock
@@ -342,12 +342,12 @@ namespace IC_Manager_Ver_2
                     int piID = 0;
 
                     //서치기 시리얼 번호가 없을 경우
-                    if (mDB.lock_GetLock(f, serial) == null)
+                    if (mDB.lock_GetLock(aptID, serial) == null)
                     {
                         ICMV2DataSet.lockDataTable lit = mDB.lock_GetLock();
                         ICMV2DataSet.lockRow row = lit.NewlockRow();
                         ICMV2DataSetTableAdapters.lockTableAdapter lockTA = new ICMV2DataSetTableAdapters.lockTableAdapter();
-                        row.aID = (int)f;
+                        row.aID = aptID;
                         row.lSn = serial;
                         lit.AddlockRow(row);
                         lockTA.Update(lit);
@@ -355,9 +355,9 @@ namespace IC_Manager_Ver_2
                         lockTA.Dispose();
                     }
 
-                    evID1 = (int)mDB.lock_GetLock(f, serial).lID;
+                    lockID = (int)mDB.lock_GetLock(aptID, serial).lID;
 
-                    ICMV2DataSet.padIRow rowIPad = mDB.pi_GetPad(evID1, padTime);
+                    ICMV2DataSet.padIRow rowIPad = mDB.pi_GetPad(lockID, padTime);
                     // A batch with the same lock and time name was already imported. The message
                     // is shown and this apartment is skipped, so events are never stored twice.
                     if (rowIPad != null)
@@ -369,23 +369,23 @@ namespace IC_Manager_Ver_2
                     {
                         ICMV2DataSetTableAdapters.padITableAdapter padIAdapter = new ICMV2DataSetTableAdapters.padITableAdapter();
                         ICMV2DataSet.padIDataTable padIDataTable = mDB.pi_GetPad();
-                        ICMV2DataSet.padIRow sethere = padIDataTable.NewpadIRow();
-                        sethere.lID = evID1;
-                        sethere.piName = padTime;
-                        sethere.piObj = "T";
-                        padIDataTable.AddpadIRow(sethere);
+                        ICMV2DataSet.padIRow newPadRow = padIDataTable.NewpadIRow();
+                        newPadRow.lID = lockID;
+                        newPadRow.piName = padTime;
+                        newPadRow.piObj = "T";
+                        padIDataTable.AddpadIRow(newPadRow);
                         padIAdapter.Update(padIDataTable);
                         padIAdapter.Dispose();
                         padIDataTable.Dispose();
                         // The batch row is read back to get its generated ID for the events.
-                        piID = (int)mDB.pi_GetPad(evID1, padTime).piID;
+                        piID = (int)mDB.pi_GetPad(lockID, padTime).piID;
                         // First pass over the 3000 slots in lines 5 to 3004. It counts slots whose
                         // status at column 57 is not "FF", the empty marker, so the arrays below
                         // can be sized exactly.
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                                 evCount++;
                         }
                         //총 이벤트 수를 구한다.
@@ -396,20 +396,19 @@ namespace IC_Manager_Ver_2
                         //총 이벤트 수 만큼 반복 실시
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                             {
                                 // Card ID is 23 characters from column 6. Time is 14 characters
                                 // from column 42, with separators stripped by EventTimeToDb.
                                 IDM[evIndex] = line[i].Substring(6, 23);
-                                string timeN = line[i].Substring(42, 14);
-                                msgTime[evIndex] = EventTimeToDb(timeN);
-                                msgType[evIndex] = dt;
+                                msgTime[evIndex] = EventTimeToDb(line[i].Substring(42, 14));
+                                msgType[evIndex] = status;
                                 evIndex++;
                             }
                         }
-                        EventAdd(IDM, msgTime, msgType, evID1, piID);
-                        icl_lockListShow(f.ToString());
+                        EventAdd(IDM, msgTime, msgType, lockID, piID);
+                        icl_lockListShow(aptID.ToString());
                     }
                     #endregion
                 }
@@ -421,12 +420,12 @@ namespace IC_Manager_Ver_2
                     int piID = 0;
 
                     //서치기 시리얼 번호가 없을 경우
-                    if (mDB.ml_getMLRow(f, serial) == null)
+                    if (mDB.ml_getMLRow(aptID, serial) == null)
                     {
                         MGMV2DataSet.t_lockDataTable lit = mDB.ml_getMLTable();
                         MGMV2DataSet.t_lockRow row = lit.Newt_lockRow();
                         MGMV2DataSetTableAdapters.t_lockTableAdapter lockTA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
-                        row.lock_apt = f;
+                        row.lock_apt = aptID;
                         row.lock_SN = serial;
                         row.lock_LN = licence;
                         // lock_type tells the models apart inside the shared t_lock table: 0 for
@@ -438,12 +437,12 @@ namespace IC_Manager_Ver_2
                         lockTA.Dispose();
                     }
 
-                    evID1 = (int)mDB.ml_getMLRow(f, serial).lock_code;
+                    lockID = (int)mDB.ml_getMLRow(aptID, serial).lock_code;
 
                     // For the t_pad-based models, the licence is appended to the batch name. The
                     // duplicate check and the read-back below both use this longer name.
                     padTime += "  [ " + licence + " ]";
-                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(evID1, padTime);
+                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(lockID, padTime);
                     if (rowIPad != null)
                     {
                         MessageBox.Show("S/N : [" + serial + "] " + msgAr[13]);
@@ -453,19 +452,19 @@ namespace IC_Manager_Ver_2
                     {
                         MGMV2DataSetTableAdapters.t_padTableAdapter padIAdapter = new MGMV2DataSetTableAdapters.t_padTableAdapter();
                         MGMV2DataSet.t_padDataTable padIDataTable = mDB.ml_getPadTable();
-                        MGMV2DataSet.t_padRow sethere = padIDataTable.Newt_padRow();
-                        sethere.pad_lock = (int)evID1;
-                        sethere.pad_Name = padTime;
-                        sethere.pad_obj = "T";
-                        padIDataTable.Addt_padRow(sethere);
+                        MGMV2DataSet.t_padRow newPadRow = padIDataTable.Newt_padRow();
+                        newPadRow.pad_lock = lockID;
+                        newPadRow.pad_Name = padTime;
+                        newPadRow.pad_obj = "T";
+                        padIDataTable.Addt_padRow(newPadRow);
                         padIAdapter.Update(padIDataTable);
                         padIAdapter.Dispose();
                         padIDataTable.Dispose();
-                        piID = (int)mDB.ml_getPadTable(evID1, padTime).pad_code;
+                        piID = (int)mDB.ml_getPadTable(lockID, padTime).pad_code;
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                                 evCount++;
                         }
                         //총 이벤트 수를 구한다.
@@ -476,18 +475,17 @@ namespace IC_Manager_Ver_2
                         //총 이벤트 수 만큼 반복 실시
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                             {
                                 IDM[evIndex] = line[i].Substring(6, 23);
-                                string timeN = line[i].Substring(42, 14);
-                                msgTime[evIndex] = EventTimeToDb(timeN);
-                                msgType[evIndex] = dt;
+                                msgTime[evIndex] = EventTimeToDb(line[i].Substring(42, 14));
+                                msgType[evIndex] = status;
                                 evIndex++;
                             }
                         }
-                        EventAddML(IDM, msgTime, msgType, evID1, piID);
-                        ml_lockListShow(f.ToString());
+                        EventAddML(IDM, msgTime, msgType, lockID, piID);
+                        ml_lockListShow(aptID.ToString());
                     }
                     #endregion
                 }
@@ -496,12 +494,12 @@ namespace IC_Manager_Ver_2
                     #region MGMV201
                     int piID = 0;
 
-                    if (mDB.jr_getJRRow(f, serial) == null)
+                    if (mDB.jr_getJRRow(aptID, serial) == null)
                     {
                         MGMV2DataSet.t_lockDataTable lit = mDB.ml_getMLTable();
                         MGMV2DataSet.t_lockRow row = lit.Newt_lockRow();
                         MGMV2DataSetTableAdapters.t_lockTableAdapter lockTA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
-                        row.lock_apt = f;
+                        row.lock_apt = aptID;
                         row.lock_SN = serial;
                         row.lock_LN = licence;
                         row.lock_type = 1;
@@ -510,9 +508,9 @@ namespace IC_Manager_Ver_2
                         lit.Dispose();
                         lockTA.Dispose();
                     }
-                    evID1 = (int)mDB.jr_getJRRow(f, serial).lock_code;
+                    lockID = (int)mDB.jr_getJRRow(aptID, serial).lock_code;
                     padTime += "  [ " + licence + " ]";
-                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(evID1, padTime);
+                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(lockID, padTime);
                     if (rowIPad != null)
                     {
                         MessageBox.Show("S/N : [" + serial + "] " + msgAr[13]);
@@ -522,21 +520,21 @@ namespace IC_Manager_Ver_2
                     {
                         MGMV2DataSetTableAdapters.t_padTableAdapter padIAdapter = new MGMV2DataSetTableAdapters.t_padTableAdapter();
                         MGMV2DataSet.t_padDataTable padIDataTable = mDB.ml_getPadTable();
-                        MGMV2DataSet.t_padRow sethere = padIDataTable.Newt_padRow();
-                        sethere.pad_lock = (int)evID1;
-                        sethere.pad_Name = padTime;
-                        sethere.pad_obj = "T";
-                        padIDataTable.Addt_padRow(sethere);
+                        MGMV2DataSet.t_padRow newPadRow = padIDataTable.Newt_padRow();
+                        newPadRow.pad_lock = lockID;
+                        newPadRow.pad_Name = padTime;
+                        newPadRow.pad_obj = "T";
+                        padIDataTable.Addt_padRow(newPadRow);
                         padIAdapter.Update(padIDataTable);
                         padIAdapter.Dispose();
                         padIDataTable.Dispose();
-                        piID = (int)mDB.ml_getPadTable(evID1, padTime).pad_code;
+                        piID = (int)mDB.ml_getPadTable(lockID, padTime).pad_code;
                         // JR-M files have 100 slots in lines 5 to 104, with the status at column
                         // 51.
                         for (i = 5; i < 105; i++)
                         {
-                            dt = line[i].Substring(51, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(51, 2);
+                            if (status != "FF")
                                 evCount++;
                         }
                         //총 이벤트 수를 구한다.
@@ -547,19 +545,19 @@ namespace IC_Manager_Ver_2
                         //총 이벤트 수 만큼 반복 실시 V201 100개
                         for (i = 5; i < 105; i++)
                         {
-                            dt = line[i].Substring(51, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(51, 2);
+                            if (status != "FF")
                             {
                                 IDM[evIndex] = line[i].Substring(6, 23);
                                 // The JR-M time field is 17 characters from column 33.
                                 msgTime[evIndex] = EventTimeToDb(line[i].Substring(33, 17));
-                                msgType[evIndex] = dt;
+                                msgType[evIndex] = status;
                                 evIndex++;
                             }
                         }
 
-                        EventAddML(IDM, msgTime, msgType, evID1, piID);
-                        jr_lockListShow(f.ToString());
+                        EventAddML(IDM, msgTime, msgType, lockID, piID);
+                        jr_lockListShow(aptID.ToString());
                     }
 
                     #endregion
@@ -569,25 +567,25 @@ namespace IC_Manager_Ver_2
                     #region Entrance5000
                     int peID = 0;
                     //서치기 시리얼 번호가 없을 경우
-                    if (mDB.ent_GetEntrance(serial, f) == null)
+                    if (mDB.ent_GetEntrance(serial, aptID) == null)
                     {
                         ICMV2DataSet.entranceDataTable lit = mDB.ent_GetEntrance();
                         ICMV2DataSet.entranceRow row = lit.NewentranceRow();
                         ICMV2DataSetTableAdapters.entranceTableAdapter lockTA = new ICMV2DataSetTableAdapters.entranceTableAdapter();
                         row.eName = serial;
                         // The apartment number is stored as text in eTemp1, which is how
-                        // ent_GetEntrance(serial, f) tells the same serial apart across
+                        // ent_GetEntrance(serial, aptID) tells the same serial apart across
                         // apartments.
-                        row.eTemp1 = f.ToString();
+                        row.eTemp1 = aptID.ToString();
                         lit.AddentranceRow(row);
                         lockTA.Update(lit);
                         lockTA.Dispose();
                         lit.Dispose();
                     }
 
-                    evID1 = (int)mDB.ent_GetEntrance(serial, f).eID;
+                    lockID = (int)mDB.ent_GetEntrance(serial, aptID).eID;
 
-                    ICMV2DataSet.padERow rowEntPad = mDB.pe_GetPad(evID1, padTime);
+                    ICMV2DataSet.padERow rowEntPad = mDB.pe_GetPad(lockID, padTime);
                     if (rowEntPad != null)
                     {
                         MessageBox.Show("S/N : [" + serial + "] " + msgAr[13]);
@@ -598,21 +596,21 @@ namespace IC_Manager_Ver_2
                         ICMV2DataSetTableAdapters.padETableAdapter padEAdapter = new ICMV2DataSetTableAdapters.padETableAdapter();
 
                         ICMV2DataSet.padEDataTable padEDataTable = mDB.pe_GetPad();
-                        ICMV2DataSet.padERow thertRow = padEDataTable.NewpadERow();
-                        thertRow.ent_ID = evID1;
-                        thertRow.peName = padTime;
-                        thertRow.peObj = "T";
-                        padEDataTable.AddpadERow(thertRow);
+                        ICMV2DataSet.padERow newPadRow = padEDataTable.NewpadERow();
+                        newPadRow.ent_ID = lockID;
+                        newPadRow.peName = padTime;
+                        newPadRow.peObj = "T";
+                        padEDataTable.AddpadERow(newPadRow);
                         padEAdapter.Update(padEDataTable);
-                        thertRow = mDB.pe_GetPad(evID1, padTime);
-                        peID = (int)thertRow.peID;
+                        newPadRow = mDB.pe_GetPad(lockID, padTime);
+                        peID = (int)newPadRow.peID;
 
                         // Entrance5000 files have 10000 slots in lines 5 to 10004, with the status
                         // at column 55.
                         for (i = 5; i < 10005; i++)
                         {
-                            dt = line[i].Substring(55, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(55, 2);
+                            if (status != "FF")
                                 evCount++;
                         }
                         //총 이벤트 수를 구한다.
@@ -622,22 +620,21 @@ namespace IC_Manager_Ver_2
                         string[] room = new string[evCount];
                         for (i = 5; i < 10005; i++)
                         {
-                            dt = line[i].Substring(55, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(55, 2);
+                            if (status != "FF")
                             {
                                 // Layout here is shifted by one from the lock files. The card ID
                                 // starts at column 7, the time at 40, and the room is 8 hex
                                 // characters at column 31.
                                 IDM[evIndex] = line[i].Substring(7, 23);
-                                msgType[evIndex] = dt;
-                                string timeN = line[i].Substring(40, 14);
-                                msgTime[evIndex] = EventTimeToDb(timeN);
+                                msgType[evIndex] = status;
+                                msgTime[evIndex] = EventTimeToDb(line[i].Substring(40, 14));
                                 room[evIndex] = EventRoomToDb(line[i].Substring(31, 8));
                                 evIndex++;
                             }
                         }
-                        EventAdd(IDM, msgTime, msgType, room, evID1, peID);
-                        ent_SnListShow(f);
+                        EventAdd(IDM, msgTime, msgType, room, lockID, peID);
+                        ent_SnListShow(aptID);
                     }
 
                     #endregion
@@ -648,12 +645,12 @@ namespace IC_Manager_Ver_2
                     int piID = 0;
 
                     //서치기 시리얼 번호가 없을 경우
-                    if (mDB.dc_getDCRow(f, serial) == null)
+                    if (mDB.dc_getDCRow(aptID, serial) == null)
                     {
                         MGMV2DataSet.t_lockDataTable lit = mDB.ml_getMLTable();
                         MGMV2DataSet.t_lockRow row = lit.Newt_lockRow();
                         MGMV2DataSetTableAdapters.t_lockTableAdapter lockTA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
-                        row.lock_apt = f;
+                        row.lock_apt = aptID;
                         row.lock_SN = serial;
                         row.lock_LN = licence;
                         row.lock_type = 2;
@@ -662,10 +659,10 @@ namespace IC_Manager_Ver_2
                         lit.Dispose();
                         lockTA.Dispose();
                     }
-                    evID1 = (int)mDB.dc_getDCRow(f, serial).lock_code;
+                    lockID = (int)mDB.dc_getDCRow(aptID, serial).lock_code;
 
                     padTime += "  [ " + licence + " ]";
-                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(evID1, padTime);
+                    MGMV2DataSet.t_padRow rowIPad = mDB.ml_getPadTable(lockID, padTime);
                     if (rowIPad != null)
                     {
                         MessageBox.Show("S/N : [" + serial + "] " + msgAr[13]);
@@ -675,19 +672,19 @@ namespace IC_Manager_Ver_2
                     {
                         MGMV2DataSetTableAdapters.t_padTableAdapter padIAdapter = new MGMV2DataSetTableAdapters.t_padTableAdapter();
                         MGMV2DataSet.t_padDataTable padIDataTable = mDB.ml_getPadTable();
-                        MGMV2DataSet.t_padRow sethere = padIDataTable.Newt_padRow();
-                        sethere.pad_lock = (int)evID1;
-                        sethere.pad_Name = padTime;
-                        sethere.pad_obj = "T";
-                        padIDataTable.Addt_padRow(sethere);
+                        MGMV2DataSet.t_padRow newPadRow = padIDataTable.Newt_padRow();
+                        newPadRow.pad_lock = lockID;
+                        newPadRow.pad_Name = padTime;
+                        newPadRow.pad_obj = "T";
+                        padIDataTable.Addt_padRow(newPadRow);
                         padIAdapter.Update(padIDataTable);
                         padIAdapter.Dispose();
                         padIDataTable.Dispose();
-                        piID = (int)mDB.ml_getPadTable(evID1, padTime).pad_code;
+                        piID = (int)mDB.ml_getPadTable(lockID, padTime).pad_code;
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                                 evCount++;
                         }
                         //총 이벤트 수를 구한다.
@@ -698,18 +695,17 @@ namespace IC_Manager_Ver_2
                         //총 이벤트 수 만큼 반복 실시
                         for (i = 5; i < 3005; i++)
                         {
-                            dt = line[i].Substring(57, 2);
-                            if (dt != "FF")
+                            status = line[i].Substring(57, 2);
+                            if (status != "FF")
                             {
                                 IDM[evIndex] = line[i].Substring(6, 23);
-                                string timeN = line[i].Substring(42, 14);
-                                msgTime[evIndex] = EventTimeToDb(timeN);
-                                msgType[evIndex] = dt;
+                                msgTime[evIndex] = EventTimeToDb(line[i].Substring(42, 14));
+                                msgType[evIndex] = status;
                                 evIndex++;
                             }
                         }
-                        EventAddML(IDM, msgTime, msgType, evID1, piID);
-                        dc_lockListShow(f.ToString());
+                        EventAddML(IDM, msgTime, msgType, lockID, piID);
+                        dc_lockListShow(aptID.ToString());
                     }
                     #endregion
                 }
@@ -723,33 +719,33 @@ namespace IC_Manager_Ver_2
         private void EventAddML(string[] idm, string[] time, string[] type, int lid, int piID)
         {
             int evArrCount = 0;
-            MGMV2DataSetTableAdapters.t_eventTableAdapter evenTAdapter = new MGMV2DataSetTableAdapters.t_eventTableAdapter();
+            MGMV2DataSetTableAdapters.t_eventTableAdapter eventAdapter = new MGMV2DataSetTableAdapters.t_eventTableAdapter();
 
 
-            evenTAdapter.Connection.Open();
+            eventAdapter.Connection.Open();
             // The same command object carries begin, every insert and commit, so all of them run
             // on this one connection.
-            SQLiteCommand tstcmd = new SQLiteCommand("begin", evenTAdapter.Connection);
-            tstcmd.ExecuteNonQuery();
+            SQLiteCommand cmd = new SQLiteCommand("begin", eventAdapter.Connection);
+            cmd.ExecuteNonQuery();
 
-            foreach (string tstr in idm)
+            foreach (string cardIdm in idm)
             {
-                tstcmd.CommandText = "insert into t_event values(null,@lid,@idm,@type,@time,@piID)";
-                tstcmd.Parameters.Clear();
-                tstcmd.Parameters.AddWithValue("@lid", lid);
-                tstcmd.Parameters.AddWithValue("@idm", tstr ?? "");
-                tstcmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@piID", piID);
-                tstcmd.ExecuteNonQuery();
+                cmd.CommandText = "insert into t_event values(null,@lid,@idm,@type,@time,@piID)";
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@lid", lid);
+                cmd.Parameters.AddWithValue("@idm", cardIdm ?? "");
+                cmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@piID", piID);
+                cmd.ExecuteNonQuery();
                 evArrCount++;
             }
             // Parameters are cleared so that commit runs as a plain statement.
-            tstcmd.Parameters.Clear();
-            tstcmd.CommandText = "commit";
-            tstcmd.ExecuteNonQuery();
-            evenTAdapter.Connection.Close();
-            evenTAdapter.Dispose();
+            cmd.Parameters.Clear();
+            cmd.CommandText = "commit";
+            cmd.ExecuteNonQuery();
+            eventAdapter.Connection.Close();
+            eventAdapter.Dispose();
         }
         /// <summary>
         /// eventIC variant. Same alignment rules as EventAddML, but with a different column order
@@ -758,30 +754,30 @@ namespace IC_Manager_Ver_2
         private void EventAdd(string[] idm, string[] time, string[] type, int lid, int piID)
         {
             int evArrCount = 0;
-            ICMV2DataSetTableAdapters.eventICTableAdapter evenTAdapter = new ICMV2DataSetTableAdapters.eventICTableAdapter();
+            ICMV2DataSetTableAdapters.eventICTableAdapter eventAdapter = new ICMV2DataSetTableAdapters.eventICTableAdapter();
 
 
-            evenTAdapter.Connection.Open();
-            SQLiteCommand tstcmd = new SQLiteCommand("begin", evenTAdapter.Connection);
-            tstcmd.ExecuteNonQuery();
+            eventAdapter.Connection.Open();
+            SQLiteCommand cmd = new SQLiteCommand("begin", eventAdapter.Connection);
+            cmd.ExecuteNonQuery();
 
-            foreach (string tstr in idm)
+            foreach (string cardIdm in idm)
             {
-                tstcmd.CommandText = "insert into eventIC values(null,@idm,@time,@type,@lid,@piID)";
-                tstcmd.Parameters.Clear();
-                tstcmd.Parameters.AddWithValue("@idm", tstr ?? "");
-                tstcmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@lid", lid);
-                tstcmd.Parameters.AddWithValue("@piID", piID);
-                tstcmd.ExecuteNonQuery();
+                cmd.CommandText = "insert into eventIC values(null,@idm,@time,@type,@lid,@piID)";
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@idm", cardIdm ?? "");
+                cmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@lid", lid);
+                cmd.Parameters.AddWithValue("@piID", piID);
+                cmd.ExecuteNonQuery();
                 evArrCount++;
             }
-            tstcmd.Parameters.Clear();
-            tstcmd.CommandText = "commit";
-            tstcmd.ExecuteNonQuery();
-            evenTAdapter.Connection.Close();
-            evenTAdapter.Dispose();
+            cmd.Parameters.Clear();
+            cmd.CommandText = "commit";
+            cmd.ExecuteNonQuery();
+            eventAdapter.Connection.Close();
+            eventAdapter.Dispose();
         }
          /// <summary>
          /// eventEnt variant. It also stores room, which must be at least as long as idm.
@@ -789,30 +785,30 @@ namespace IC_Manager_Ver_2
          private void EventAdd(string[] idm, string[] time, string[] type, string[] room, int eid, int peid)
         {
             int evArrCount = 0;
-            ICMV2DataSetTableAdapters.eventEntTableAdapter evenTAdapter = new ICMV2DataSetTableAdapters.eventEntTableAdapter();
+            ICMV2DataSetTableAdapters.eventEntTableAdapter eventAdapter = new ICMV2DataSetTableAdapters.eventEntTableAdapter();
 
-            evenTAdapter.Connection.Open();
-            SQLiteCommand tstcmd = new SQLiteCommand("begin", evenTAdapter.Connection);
-            tstcmd.ExecuteNonQuery();
+            eventAdapter.Connection.Open();
+            SQLiteCommand cmd = new SQLiteCommand("begin", eventAdapter.Connection);
+            cmd.ExecuteNonQuery();
 
-            foreach (string tstr in idm)
+            foreach (string cardIdm in idm)
             {
-                tstcmd.CommandText = "insert into eventEnt values(null,@idm,@time,@room,@type,@eid,@peid)";
-                tstcmd.Parameters.Clear();
-                tstcmd.Parameters.AddWithValue("@idm", tstr ?? "");
-                tstcmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@room", room[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
-                tstcmd.Parameters.AddWithValue("@eid", eid);
-                tstcmd.Parameters.AddWithValue("@peid", peid);
-                tstcmd.ExecuteNonQuery();
+                cmd.CommandText = "insert into eventEnt values(null,@idm,@time,@room,@type,@eid,@peid)";
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddWithValue("@idm", cardIdm ?? "");
+                cmd.Parameters.AddWithValue("@time", time[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@room", room[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@type", type[evArrCount] ?? "");
+                cmd.Parameters.AddWithValue("@eid", eid);
+                cmd.Parameters.AddWithValue("@peid", peid);
+                cmd.ExecuteNonQuery();
                 evArrCount++;
             }
-            tstcmd.Parameters.Clear();
-            tstcmd.CommandText = "commit";
-            tstcmd.ExecuteNonQuery();
-            evenTAdapter.Connection.Close();
-            evenTAdapter.Dispose();
+            cmd.Parameters.Clear();
+            cmd.CommandText = "commit";
+            cmd.ExecuteNonQuery();
+            eventAdapter.Connection.Close();
+            eventAdapter.Dispose();
         }
 
         /// <summary>
@@ -845,8 +841,7 @@ namespace IC_Manager_Ver_2
         public string EventRoomToDb(string hexR)
         {
             hexR = hexR.Replace(" ", "");
-            string ntR = Convert.ToInt32(hexR, 16).ToString("d5");
-            return ntR;
+            return Convert.ToInt32(hexR, 16).ToString("d5");
         }
 
         string ModelType(string zeroLine)
