@@ -18,8 +18,8 @@ namespace IC_Manager_Ver_2
                 // The event kind is read from column 6 of the bound row, not from the cell being
                 // formatted. Only the codes "01", "03", "05" and "07" are mapped to text from the
                 // language table; any other code is shown as stored.
-                string a = icle_grid_Event.Rows[e.RowIndex].Cells[6].Value.ToString();
-                switch (a)
+                string eventKind = icle_grid_Event.Rows[e.RowIndex].Cells[6].Value.ToString();
+                switch (eventKind)
                 {
                     case "01":
                         e.Value = langAr[90];
@@ -83,9 +83,9 @@ namespace IC_Manager_Ver_2
             {
                 // Single quotes in the card id are doubled so the id can sit inside a quoted
                 // DataTable filter expression without ending the literal.
-                string test = "uIDM = '" + icle_grid_Event.Rows[e.RowIndex].Cells[2].Value.ToString().Replace("'", "''") + "'";
+                string filter = "uIDM = '" + icle_grid_Event.Rows[e.RowIndex].Cells[2].Value.ToString().Replace("'", "''") + "'";
                 DataRow[] foundRows;
-                foundRows = uinfoDT.Select(test);
+                foundRows = uinfoDT.Select(filter);
                 DataRow dR1 = null;
                 // Unlike the location lookup, this loop keeps the last matching row. If uinfoDT
                 // holds more than one row for the same card id, the last one wins.
@@ -112,9 +112,9 @@ namespace IC_Manager_Ver_2
             // column 2 of the user row instead of column 3.
             if (icle_grid_Event.Columns[e.ColumnIndex].Name.Equals("header_eicname"))
             {
-                string test = "uIDM = '" + icle_grid_Event.Rows[e.RowIndex].Cells[2].Value.ToString().Replace("'", "''") + "'";
+                string filter = "uIDM = '" + icle_grid_Event.Rows[e.RowIndex].Cells[2].Value.ToString().Replace("'", "''") + "'";
                 DataRow[] foundRows;
-                foundRows = uinfoDT.Select(test);
+                foundRows = uinfoDT.Select(filter);
                 DataRow dR1 = null;
                 foreach (DataRow dr in foundRows)
                 {
@@ -160,8 +160,7 @@ namespace IC_Manager_Ver_2
             // binds to a sorted snapshot. Later changes to dt do not reach the grid until this
             // method runs again.
             dt.DefaultView.Sort = "ul_type,ul_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            jru_datagrid.DataSource = dT;
+            jru_datagrid.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             // Ticks are 100 ns each, so dividing by 10,000,000 gives seconds. For example,
             // 2,500,000 ticks prints 0.25 sec.
@@ -206,8 +205,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "ul_type,ul_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            mlu_datagrid.DataSource = dT;
+            mlu_datagrid.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ml_ul 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -247,8 +245,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "ull_Type,ull_id asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            iclu_grid_User.DataSource = dT;
+            iclu_grid_User.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ull 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -293,8 +290,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "ul_type,ul_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            jru_datagridrs.DataSource = dT;
+            jru_datagridrs.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("jr_ul 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -312,8 +308,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "ul_type,ul_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            mlu_datagridrs.DataSource = dT;
+            mlu_datagridrs.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ml_ul 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -331,8 +326,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "ull_Type,ull_id asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            iclu_grid_GridSel.DataSource = dT;
+            iclu_grid_GridSel.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ull 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -354,8 +348,7 @@ namespace IC_Manager_Ver_2
             // Events are sorted by time and then by code, so rows with equal timestamps keep a
             // fixed order.
             dt.DefaultView.Sort = "event_Time,event_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            jre_datagrid.DataSource = dT;
+            jre_datagrid.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("jr event 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -373,8 +366,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "event_Time,event_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            dce_grid.DataSource = dT;
+            dce_grid.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("dc event 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -392,8 +384,7 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "event_Time,event_code asc";
-            DataTable dT = dt.DefaultView.ToTable();
-            mle_datagrid.DataSource = dT;
+            mle_datagrid.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ml event 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -411,9 +402,8 @@ namespace IC_Manager_Ver_2
             long bT, eT;
             bT = DateTime.Now.Ticks;
             dt.DefaultView.Sort = "eic_Time,eic_ID asc";
-            DataTable dT = dt.DefaultView.ToTable();
 
-            icle_grid_Event.DataSource = dT;
+            icle_grid_Event.DataSource = dt.DefaultView.ToTable();
             eT = DateTime.Now.Ticks;
             Console.WriteLine("ic event 바인딩 :{0} sec", (eT - bT) / 10000000.0);
 
@@ -673,11 +663,11 @@ namespace IC_Manager_Ver_2
             // jr save.
             if (nowInfo.ml_ul > 0)
             {
-                MGMV2DataSet.t_userlinkRow jrUlR;
-                jrUlR = mDB.ml_getULrow(nowInfo.ml_ul);
+                MGMV2DataSet.t_userlinkRow mlUlR;
+                mlUlR = mDB.ml_getULrow(nowInfo.ml_ul);
 
-                MGMV2DataSetTableAdapters.t_userlinkTableAdapter jrUlR_ad = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
-                int oldType = Convert.ToInt32(jrUlR.ul_type);
+                MGMV2DataSetTableAdapters.t_userlinkTableAdapter mlUlR_ad = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
+                int oldType = Convert.ToInt32(mlUlR.ul_type);
                 if (mlu_text_type.SelectedIndex != oldType)
                 {
                     switch (mlu_text_type.SelectedIndex)
@@ -698,10 +688,10 @@ namespace IC_Manager_Ver_2
                             break;
                     }
                 }
-                jrUlR.ul_Location = mlu_text_location.Text;
-                jrUlR.ul_type = mlu_text_type.SelectedIndex.ToString();
-                jrUlR_ad.Update(jrUlR);
-                jrUlR_ad.Dispose();
+                mlUlR.ul_Location = mlu_text_location.Text;
+                mlUlR.ul_type = mlu_text_type.SelectedIndex.ToString();
+                mlUlR_ad.Update(mlUlR);
+                mlUlR_ad.Dispose();
                 ml_lockDisplay();
             }
             else if (nowInfo.ml_ul == -1)

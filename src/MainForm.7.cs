@@ -756,8 +756,7 @@ namespace IC_Manager_Ver_2
 
                 long start = DateTime.Now.Ticks;
                 dt.DefaultView.Sort = "ent_Time,ent_ID asc";
-                DataTable dT = dt.DefaultView.ToTable();
-                ente_grid.DataSource = dT;
+                ente_grid.DataSource = dt.DefaultView.ToTable();
                 long finish = DateTime.Now.Ticks;
                 Console.WriteLine("ull 바인딩 :{0} sec", (finish - start) / 10000000.0);
 

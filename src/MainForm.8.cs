@@ -25,7 +25,7 @@ namespace IC_Manager_Ver_2
 
         private void ente_text_serch_Enter(object sender, EventArgs e)
         {
-            usbStatus = 5;
+            usbStatus = Data.USB_READY;
         }
 
         /*================================================================================*/
@@ -44,8 +44,8 @@ namespace IC_Manager_Ver_2
                     ICMV2DataSet.padIDataTable tempPadITable = mDB.pi_Temp();
 
                     MGMV2DataSetTableAdapters.t_padTableAdapter padMLTA = new MGMV2DataSetTableAdapters.t_padTableAdapter();
-                    ICMV2DataSetTableAdapters.padETableAdapter padp = new ICMV2DataSetTableAdapters.padETableAdapter();
-                    ICMV2DataSetTableAdapters.padITableAdapter padj = new ICMV2DataSetTableAdapters.padITableAdapter();
+                    ICMV2DataSetTableAdapters.padETableAdapter padETA = new ICMV2DataSetTableAdapters.padETableAdapter();
+                    ICMV2DataSetTableAdapters.padITableAdapter padITA = new ICMV2DataSetTableAdapters.padITableAdapter();
 
                     foreach (MGMV2DataSet.t_padRow row in tempPadTable)
                     {
@@ -62,8 +62,8 @@ namespace IC_Manager_Ver_2
 
                     // DBに保存
                     padMLTA.Update(tempPadTable);
-                    padp.Update(tempPadETable);
-                    padj.Update(tempPadITable);
+                    padETA.Update(tempPadETable);
+                    padITA.Update(tempPadITable);
                 }
                 else
                 {
@@ -119,26 +119,26 @@ namespace IC_Manager_Ver_2
 
                     // 持出し情報削除
                     MGMV2DataSetTableAdapters.t_padTableAdapter padMLTA1 = new MGMV2DataSetTableAdapters.t_padTableAdapter();
-                    ICMV2DataSetTableAdapters.padETableAdapter padp = new ICMV2DataSetTableAdapters.padETableAdapter();
-                    ICMV2DataSetTableAdapters.padITableAdapter padj = new ICMV2DataSetTableAdapters.padITableAdapter();
-                    padp.Connection.Open();
-                    SQLiteCommand deleteCommand = new SQLiteCommand("begin", padp.Connection);
+                    ICMV2DataSetTableAdapters.padETableAdapter padETA = new ICMV2DataSetTableAdapters.padETableAdapter();
+                    ICMV2DataSetTableAdapters.padITableAdapter padITA = new ICMV2DataSetTableAdapters.padITableAdapter();
+                    padETA.Connection.Open();
+                    SQLiteCommand deleteCommand = new SQLiteCommand("begin", padETA.Connection);
                     deleteCommand.ExecuteNonQuery();
                     deleteCommand.CommandText = "delete from padE where peObj == \"T\"";
                     deleteCommand.ExecuteNonQuery();
                     deleteCommand.CommandText = "commit";
                     deleteCommand.ExecuteNonQuery();
-                    padp.Connection.Close();
+                    padETA.Connection.Close();
 
-                    padj.Connection.Open();
-                    deleteCommand.Connection = padj.Connection;
+                    padITA.Connection.Open();
+                    deleteCommand.Connection = padITA.Connection;
                     deleteCommand.CommandText = "begin";
                     deleteCommand.ExecuteNonQuery();
                     deleteCommand.CommandText = "delete from padI where piObj == \"T\"";
                     deleteCommand.ExecuteNonQuery();
                     deleteCommand.CommandText = "commit";
                     deleteCommand.ExecuteNonQuery();
-                    padj.Connection.Close();
+                    padITA.Connection.Close();
 
                     padMLTA1.Connection.Open();
                     deleteCommand.Connection = padMLTA1.Connection;
@@ -155,10 +155,10 @@ namespace IC_Manager_Ver_2
                     padMLTA1.Dispose();
                     tempPadETable.Dispose();
                     entev.Dispose();
-                    padp.Dispose();
+                    padETA.Dispose();
                     tempPadITable.Dispose();
                     eventICTableAdapter.Dispose();
-                    padj.Dispose();
+                    padITA.Dispose();
 
                   }
             }
@@ -187,12 +187,12 @@ namespace IC_Manager_Ver_2
 
                 //持ち出しIDを削除
                 ICMV2DataSet.padERow row = mDB.pe_GetPadOne(nowInfo.pade);
-                ICMV2DataSetTableAdapters.padETableAdapter padp = new ICMV2DataSetTableAdapters.padETableAdapter();
+                ICMV2DataSetTableAdapters.padETableAdapter padETA = new ICMV2DataSetTableAdapters.padETableAdapter();
 
                 row.Delete();
 
-                padp.Update(row);
-                padp.Dispose();
+                padETA.Update(row);
+                padETA.Dispose();
 
                 nowInfo.pade = 0;
                 ent_PadListShow(nowInfo.entrance);
@@ -260,9 +260,9 @@ namespace IC_Manager_Ver_2
             }
 
             row.aPass = ManageDB.admin_HashPass(t2.Text);
-            ADBDataSetTableAdapters.adminTableAdapter padp = new ADBDataSetTableAdapters.adminTableAdapter();
-            padp.Update(row);
-            padp.Dispose();
+            ADBDataSetTableAdapters.adminTableAdapter adminAd = new ADBDataSetTableAdapters.adminTableAdapter();
+            adminAd.Update(row);
+            adminAd.Dispose();
             MessageBox.Show(msgAr[33]);
             t1.Text = "";
             t2.Text = "";

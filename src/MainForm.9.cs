@@ -210,8 +210,8 @@ namespace IC_Manager_Ver_2
                             // The user's links are fetched before this link is deleted, so they
                             // include it. A count of 1 means no other link remains for the user,
                             // and only then is removing the user itself offered.
-                            MGMV2DataSet.t_userlinkDataTable q = mDB.ml_getULTable_User(ul.ul_user);
-                            if (q.Rows.Count == 1)
+                            MGMV2DataSet.t_userlinkDataTable userLinks = mDB.ml_getULTable_User(ul.ul_user);
+                            if (userLinks.Rows.Count == 1)
                             {
                                 // The user row is deleted only when msgAr[18] is answered Yes. The
                                 // link is deleted whatever the answer.
@@ -310,16 +310,16 @@ namespace IC_Manager_Ver_2
                         if (iclu_grid_User.Rows[i].Selected)
                         {
                             // Column 0 holds the UserLinkLock id, and the row is fetched with it.
-                            int iu = Convert.ToInt32(iclu_grid_User.Rows[i].Cells[0].Value);
+                            int ullId = Convert.ToInt32(iclu_grid_User.Rows[i].Cells[0].Value);
                             //ull을 참조한다.
-                            ICMV2DataSet.UserLinkLockRow r = mDB.ull_GetUllOne(iu);
+                            ICMV2DataSet.UserLinkLockRow r = mDB.ull_GetUllOne(ullId);
                             nowInfo.uul = 0;
                             iclu_grid_User.Rows[i].Selected = false;
                             IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter ta = new IC_Manager_Ver_2.ICMV2DataSetTableAdapters.UserLinkLockTableAdapter();
                             // The user's links are looked up before this link is deleted. When the
                             // result holds only this link, removing the user itself is offered.
-                            ICMV2DataSet.UserLinkLockDataTable q = mDB.ull_GetUllUser(Convert.ToInt32(r.uID));
-                            if(q.Rows.Count == 1)
+                            ICMV2DataSet.UserLinkLockDataTable userLinks = mDB.ull_GetUllUser(Convert.ToInt32(r.uID));
+                            if(userLinks.Rows.Count == 1)
                             {
                                 if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                                 {
@@ -411,7 +411,7 @@ namespace IC_Manager_Ver_2
         /// This is the Cancel handler for the icl user grid. It restores the same controls that
         /// iclu_btn_DeleteSel_Click disabled, and flips toggleD back.
         /// </summary>
-        private void iclu_btn__Click(object sender, EventArgs e)
+        private void iclu_btn_Cancle_Click(object sender, EventArgs e)
         {
             int rows = iclu_grid_User.Rows.Count;
             if (DialogResult.Yes == MessageBox.Show(msgAr[67], msgAr[62], MessageBoxButtons.YesNo))
@@ -539,8 +539,8 @@ namespace IC_Manager_Ver_2
                             MGMV2DataSetTableAdapters.t_userlinkTableAdapter ta = new MGMV2DataSetTableAdapters.t_userlinkTableAdapter();
                             // When the user has no other links left, removing the user itself is
                             // offered.
-                            MGMV2DataSet.t_userlinkDataTable q = mDB.ml_getULTable_User(ul.ul_user);
-                            if (q.Rows.Count == 1)
+                            MGMV2DataSet.t_userlinkDataTable userLinks = mDB.ml_getULTable_User(ul.ul_user);
+                            if (userLinks.Rows.Count == 1)
                             {
                                 if (DialogResult.Yes == MessageBox.Show(msgAr[18], msgAr[19], MessageBoxButtons.YesNo))
                                 {

@@ -1144,7 +1144,7 @@ namespace IC_Manager_Ver_2
             this.iclu_btn_Cancle.Name = "iclu_btn_Cancle";
             this.iclu_btn_Cancle.Size = new System.Drawing.Size(114, 25);
             this.iclu_btn_Cancle.Visible = false;
-            this.iclu_btn_Cancle.Click += new System.EventHandler(this.iclu_btn__Click);
+            this.iclu_btn_Cancle.Click += new System.EventHandler(this.iclu_btn_Cancle_Click);
             // 
             // iclu_text_message
             // 
