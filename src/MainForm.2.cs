@@ -650,10 +650,10 @@ public partial class MainForm : Form
     {
         // This tab keeps lock codes as int, so Convert.ToInt32 throws on a key beyond int range.
         nowInfo.iclock = Convert.ToInt32(e.Item.Name);
-        icl_SelecetSN();
+        icl_SelectSN();
     }
 
-    private void icl_SelecetSN()
+    private void icl_SelectSN()
     {
         // nowInfo.uul is reset before redrawing, so icl_UllView shows no user picked for another
         // lock.

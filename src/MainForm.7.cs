@@ -688,10 +688,10 @@ namespace IC_Manager_Ver_2
              int eID = Convert.ToInt32(e.Item.Name);
              nowInfo.entrance = eID;
 
-            ent_SelecetSN();
+            ent_SelectSN();
         }
 
-        private void ent_SelecetSN()
+        private void ent_SelectSN()
         {
             nowInfo.pade = 0;
             nowInfo.eventEnt = 0;

@@ -741,7 +741,7 @@ namespace IC_Manager_Ver_2
         {
             if (icle_text_Serch.Text.Length < 1)
             {
-                icl_SelecetSN();
+                icl_SelectSN();
             }
 
             if (icle_grid_Event.Rows.Count > 0)
@@ -809,7 +809,7 @@ namespace IC_Manager_Ver_2
         {
             if (ente_text_serch.Text.Length < 1)
             {
-                ent_SelecetSN();
+                ent_SelectSN();
             }
 
             if (ente_grid.Rows.Count > 0)
