@@ -49,9 +49,9 @@ namespace IC_Manager_Ver_2
         /// family. Positions are computed from measured widths, so centring still holds, but a
         /// wider substitute can push cells into each other.
         /// </summary>
-        Font m_MainFont = new Font("MS Gothic", (float)21, FontStyle.Bold);
-        Font m_SubFont = new Font("MS Mincho", (float)10, FontStyle.Bold);
-        Font m_SmallFont = new Font("MS Gothic", (float)9);
+        Font m_MainFont = new Font("MS Gothic", 21, FontStyle.Bold);
+        Font m_SubFont = new Font("MS Mincho", 10, FontStyle.Bold);
+        Font m_SmallFont = new Font("MS Gothic", 9);
 
         /// <summary>
         /// With this constructor code stays 0, so Load falls to the default case and the form shows
@@ -220,8 +220,7 @@ namespace IC_Manager_Ver_2
         {
             if (str.Length > 0)
             {
-                String rmstr = str.Replace(",", "");
-                return rmstr;
+                return str.Replace(",", "");
             }
             else
             {
@@ -294,18 +293,18 @@ namespace IC_Manager_Ver_2
             {
                 TreeNode aNode = new TreeNode(aRow.aName);
 
-                ICMV2DataSet.entranceRow[] lRows = (ICMV2DataSet.entranceRow[])main.mDB.ent_GetEntrance((int)aRow.aID).Select("", "eName");
-                foreach (ICMV2DataSet.entranceRow lRow in lRows)
+                ICMV2DataSet.entranceRow[] eRows = (ICMV2DataSet.entranceRow[])main.mDB.ent_GetEntrance((int)aRow.aID).Select("", "eName");
+                foreach (ICMV2DataSet.entranceRow eRow in eRows)
                 {
-                    TreeNode lNode = new TreeNode(lRow.eName);
+                    TreeNode eNode = new TreeNode(eRow.eName);
 
-                    ICMV2DataSet.padERow[] piRows = (ICMV2DataSet.padERow[])main.mDB.pe_GetPad((int)lRow.eID).Select("", "peName");
-                    foreach (ICMV2DataSet.padERow piRow in piRows)
+                    ICMV2DataSet.padERow[] peRows = (ICMV2DataSet.padERow[])main.mDB.pe_GetPad((int)eRow.eID).Select("", "peName");
+                    foreach (ICMV2DataSet.padERow peRow in peRows)
                     {
-                        lNode.Nodes.Add(piRow.peID.ToString(), piRow.peName);
+                        eNode.Nodes.Add(peRow.peID.ToString(), peRow.peName);
                     }
 
-                    aNode.Nodes.Add(lNode);
+                    aNode.Nodes.Add(eNode);
                 }
 
                 treeView1.Nodes.Add(aNode);
@@ -349,10 +348,10 @@ namespace IC_Manager_Ver_2
 
                     // Pads under JR locks come from ml_getPadTable_ml, the same pad query the ML
                     // and DC trees use. pad_code becomes the level-2 Name.
-                    MGMV2DataSet.t_padDataTable piRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
-                    foreach (MGMV2DataSet.t_padRow piRow in piRows)
+                    MGMV2DataSet.t_padDataTable padRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
+                    foreach (MGMV2DataSet.t_padRow padRow in padRows)
                     {
-                        lNode.Nodes.Add(piRow.pad_code.ToString(), piRow.pad_Name);
+                        lNode.Nodes.Add(padRow.pad_code.ToString(), padRow.pad_Name);
                     }
 
                     aNode.Nodes.Add(lNode);
@@ -393,10 +392,10 @@ namespace IC_Manager_Ver_2
                 {
                     TreeNode lNode = new TreeNode(lRow.lock_SN);
 
-                    MGMV2DataSet.t_padDataTable piRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
-                    foreach (MGMV2DataSet.t_padRow piRow in piRows)
+                    MGMV2DataSet.t_padDataTable padRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
+                    foreach (MGMV2DataSet.t_padRow padRow in padRows)
                     {
-                        lNode.Nodes.Add(piRow.pad_code.ToString(), piRow.pad_Name);
+                        lNode.Nodes.Add(padRow.pad_code.ToString(), padRow.pad_Name);
                     }
 
                     aNode.Nodes.Add(lNode);
@@ -422,10 +421,10 @@ namespace IC_Manager_Ver_2
                 {
                     TreeNode lNode = new TreeNode(lRow.lock_SN);
 
-                    MGMV2DataSet.t_padDataTable piRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
-                    foreach (MGMV2DataSet.t_padRow piRow in piRows)
+                    MGMV2DataSet.t_padDataTable padRows = main.mDB.ml_getPadTable_ml(lRow.lock_code);
+                    foreach (MGMV2DataSet.t_padRow padRow in padRows)
                     {
-                        lNode.Nodes.Add(piRow.pad_code.ToString(), piRow.pad_Name);
+                        lNode.Nodes.Add(padRow.pad_code.ToString(), padRow.pad_Name);
                     }
 
                     aNode.Nodes.Add(lNode);
@@ -480,11 +479,11 @@ namespace IC_Manager_Ver_2
         }
 
         /// <summary>
-        /// lockSN must hold the numeric lock id. Convert.ToInt32 throws on anything else.
+        /// lID must hold the numeric lock id. Convert.ToInt32 throws on anything else.
         /// </summary>
-        private void IC_UllPrint(String lockSN)
+        private void IC_UllPrint(String lID)
         {
-            int lockID = Convert.ToInt32(lockSN);
+            int lockID = Convert.ToInt32(lID);
 
             ICMV2DataSet.lockRow lRow = main.mDB.lock_GetLockOne(lockID);
             // Links are sorted by type code then id, so all cards of one type print together.
@@ -578,7 +577,6 @@ namespace IC_Manager_Ver_2
             prn_Contents = new string[count];
             foreach (ICMV2DataSet.eventICRow eicRow in eicRows)
             {
-                Int64 tick2Sec = DateTime.Now.Ticks;
                 String userID = "";
                 String userPhone = "";
                 String userType = "";
@@ -635,8 +633,6 @@ namespace IC_Manager_Ver_2
                 prn_Contents[conCnt++] = userID;
                 prn_Contents[conCnt++] = userPhone;    
                 prn_Contents[conCnt++] = str;
-
-                Int64 tickEnd = DateTime.Now.Ticks;
             }
 
             Int64 endTick1Sec = DateTime.Now.Ticks;
@@ -657,7 +653,7 @@ namespace IC_Manager_Ver_2
 
             ICMV2DataSet.padERow padRow = main.mDB.pe_GetPadOne(padID);
             ICMV2DataSet.entranceRow entRow = main.mDB.ent_GetEntranceOne((int)padRow.ent_ID);
-            ICMV2DataSet.eventEntRow[] eicRows = (ICMV2DataSet.eventEntRow[])main.mDB.eent_GetEvent((int)padRow.peID).Select("", "ent_Time,ent_id asc");
+            ICMV2DataSet.eventEntRow[] evRows = (ICMV2DataSet.eventEntRow[])main.mDB.eent_GetEvent((int)padRow.peID).Select("", "ent_Time,ent_id asc");
 
             prn_Subject = new string[6];
             prn_Subject[0] = main.langAr[86];
@@ -667,14 +663,13 @@ namespace IC_Manager_Ver_2
             // must be at least that long.
             prn_Subject[3] = "20" + padRow.peName.Substring(0, 14);
             prn_Subject[4] = main.langAr[82] + " : ";//합계
-            prn_Subject[5] = eicRows.Count().ToString() + main.langAr[83]; //명
+            prn_Subject[5] = evRows.Count().ToString() + main.langAr[83]; //명
             conCnt = 0;
 
-            int count = eicRows.Count() * 6;
-            long t1 = DateTime.Now.Ticks;
+            int count = evRows.Count() * 6;
 
             prn_Contents = new string[count];
-            foreach (ICMV2DataSet.eventEntRow eicRow in eicRows)
+            foreach (ICMV2DataSet.eventEntRow evRow in evRows)
             {
                 String userID = "";
                 String userPhone = "";
@@ -682,13 +677,13 @@ namespace IC_Manager_Ver_2
 
                 // Users are matched on the card IDM stored with the entrance event. When several
                 // rows match, the last one is kept.
-                DataRow[] results = main.uinfoDT.Select("uIDM ='" + eicRow.ent_IDM + "'");
+                DataRow[] results = main.uinfoDT.Select("uIDM ='" + evRow.ent_IDM + "'");
                 DataRow result = null;
                 foreach (DataRow row in results)
                 {
                     result = row;
                 }
-                switch (eicRow.ent_Kind.ToString())
+                switch (evRow.ent_Kind.ToString())
                 {
                     case "01":
                         userType = "MC";
@@ -734,7 +729,7 @@ namespace IC_Manager_Ver_2
                 // Entrance kinds print as text from the language table, so this column changes
                 // with the selected language. "04" and "05" join two entries with a space. Codes
                 // outside 01–0D leave the cell empty.
-                switch (eicRow.ent_Kind.ToString())
+                switch (evRow.ent_Kind.ToString())
                 {
                     case "01":
                         userType = main.langAr[90];
@@ -786,11 +781,11 @@ namespace IC_Manager_Ver_2
 
                 // Same right-to-left insert formatting as the IC events: YYMMDDhhmm becomes
                 // "YY-MM-DD hh:mm".
-                prn_Contents[conCnt++] = eicRow.ent_Time.Insert(8, ":").Insert(6, " ").Insert(4, "-").Insert(2, "-");
+                prn_Contents[conCnt++] = evRow.ent_Time.Insert(8, ":").Insert(6, " ").Insert(4, "-").Insert(2, "-");
                 // Cell order is time, room, IDM, phone, ID, type. Draw_Event_Entdb lays out six
                 // columns in this same order.
-                prn_Contents[conCnt++] = eicRow.ent_Room;
-                prn_Contents[conCnt++] = eicRow.ent_IDM;
+                prn_Contents[conCnt++] = evRow.ent_Room;
+                prn_Contents[conCnt++] = evRow.ent_IDM;
                 prn_Contents[conCnt++] = userPhone;
                 prn_Contents[conCnt++] = userID;
                 prn_Contents[conCnt++] = userType;
@@ -801,15 +796,15 @@ namespace IC_Manager_Ver_2
         }
 
         /// <summary>
-        /// lockSN is parsed as Int64 and used as the key for both the lock row and its user links.
+        /// lock_code is parsed as Int64 and used as the key for both the lock row and its user links.
         /// </summary>
-        private void ML_UllPrint(String lockSN)
+        private void ML_UllPrint(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
             // Links are sorted by type then code, so master links ("0") print before user links
             // ("1").
-            MGMV2DataSet.t_userlinkRow[] ulRows = (MGMV2DataSet.t_userlinkRow[])main.mDB.ml_getULTable_Ml(lock_SN).Select("", "ul_type, ul_code asc");
+            MGMV2DataSet.t_userlinkRow[] ulRows = (MGMV2DataSet.t_userlinkRow[])main.mDB.ml_getULTable_Ml(lockCode).Select("", "ul_type, ul_code asc");
 
             prn_Subject = new string[6];
             prn_Subject[0] = main.langAr[84];
@@ -861,12 +856,12 @@ namespace IC_Manager_Ver_2
         }
 
         /// <summary>
-        /// piID is parsed as Int64 and used as the pad key. The pad's lock is then looked up
+        /// pad_code is parsed as Int64 and used as the pad key. The pad's lock is then looked up
         /// through pad_lock.
         /// </summary>
-        private void ML_EventPrint(String piID)
+        private void ML_EventPrint(String pad_code)
         {
-            Int64 padID = Convert.ToInt64(piID);
+            Int64 padID = Convert.ToInt64(pad_code);
 
             MGMV2DataSet.t_padRow padRow = main.mDB.ml_getPadRow(padID);
             MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(padRow.pad_lock);
@@ -890,8 +885,6 @@ namespace IC_Manager_Ver_2
             prn_Contents = new string[count];
             foreach (MGMV2DataSet.t_eventRow evRow in evRows)
             {
-                Int64 tick2Sec = DateTime.Now.Ticks;
-
                 String userID = "";
                 String userPhone = "";
                 String userType = "";
@@ -971,8 +964,6 @@ namespace IC_Manager_Ver_2
                 prn_Contents[conCnt++] = userPhone;
                 prn_Contents[conCnt++] = userID;
                 prn_Contents[conCnt++] = str;
-
-                Int64 tickEnd = DateTime.Now.Ticks;
             }
 
             Int64 endTick1Sec = DateTime.Now.Ticks;
@@ -987,12 +978,12 @@ namespace IC_Manager_Ver_2
         /// JR locks are read through the same ML accessors and the same query as ML_UllPrint. Only
         /// the trigger code differs.
         /// </summary>
-        private void JR_UllPrint(String lockSN)
+        private void JR_UllPrint(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
             // Sorted by type then code, so master links print before user links.
-            MGMV2DataSet.t_userlinkRow[] ulRows = (MGMV2DataSet.t_userlinkRow[])main.mDB.ml_getULTable_Ml(lock_SN).Select("", "ul_type, ul_code asc");
+            MGMV2DataSet.t_userlinkRow[] ulRows = (MGMV2DataSet.t_userlinkRow[])main.mDB.ml_getULTable_Ml(lockCode).Select("", "ul_type, ul_code asc");
 
             prn_Subject = new string[6];
             prn_Subject[0] = main.langAr[84];
@@ -1045,9 +1036,9 @@ namespace IC_Manager_Ver_2
         /// Uses the ML pad, lock and event accessors. Only the kind labels differ from
         /// ML_EventPrint.
         /// </summary>
-        private void JR_EventPrint(String piID)
+        private void JR_EventPrint(String pad_code)
         {
-            Int64 padID = Convert.ToInt64(piID);
+            Int64 padID = Convert.ToInt64(pad_code);
 
             MGMV2DataSet.t_padRow padRow = main.mDB.ml_getPadRow(padID);
             MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(padRow.pad_lock);
@@ -1069,8 +1060,6 @@ namespace IC_Manager_Ver_2
             prn_Contents = new string[count];
             foreach (MGMV2DataSet.t_eventRow evRow in evRows)
             {
-                Int64 tick2Sec = DateTime.Now.Ticks;
-
                 String userID = "";
                 String userPhone = "";
                 String userType = "";
@@ -1162,8 +1151,6 @@ namespace IC_Manager_Ver_2
                 prn_Contents[conCnt++] = userPhone;
                 prn_Contents[conCnt++] = userID;
                 prn_Contents[conCnt++] = str;
-
-                Int64 tickEnd = DateTime.Now.Ticks;
             }
 
             Int64 endTick1Sec = DateTime.Now.Ticks;
@@ -1177,9 +1164,9 @@ namespace IC_Manager_Ver_2
         /// <summary>
         /// DC pads and events are read through the same ML accessors as ML_EventPrint.
         /// </summary>
-        private void DC_EventPrint(String piID)
+        private void DC_EventPrint(String pad_code)
         {
-            Int64 padID = Convert.ToInt64(piID);
+            Int64 padID = Convert.ToInt64(pad_code);
 
             MGMV2DataSet.t_padRow padRow = main.mDB.ml_getPadRow(padID);
             MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(padRow.pad_lock);
@@ -1201,8 +1188,6 @@ namespace IC_Manager_Ver_2
             prn_Contents = new string[count];
             foreach (MGMV2DataSet.t_eventRow evRow in evRows)
             {
-                Int64 tick2Sec = DateTime.Now.Ticks;
-
                 String userID = "";
                 String userPhone = "";
                 String userType = "";
@@ -1273,8 +1258,6 @@ namespace IC_Manager_Ver_2
                 prn_Contents[conCnt++] = userPhone;
                 prn_Contents[conCnt++] = userID;
                 prn_Contents[conCnt++] = str;
-
-                Int64 tickEnd = DateTime.Now.Ticks;
             }
 
             Int64 endTick1Sec = DateTime.Now.Ticks;
@@ -1291,10 +1274,10 @@ namespace IC_Manager_Ver_2
         /// SERIAL NUMBER line. Any result other than Yes from that dialog ends with the abort
         /// message.
         /// </summary>
-        private void IC_UlltoTxt(String lockSN)
+        private void IC_UlltoTxt(String lID)
         {
-            int lock_SN = Convert.ToInt32(lockSN);
-            ICMV2DataSet.lockRow lRow = main.mDB.lock_GetLockOne(lock_SN);
+            int lockID = Convert.ToInt32(lID);
+            ICMV2DataSet.lockRow lRow = main.mDB.lock_GetLockOne(lockID);
             String sn = lRow.lSn, snFin = lRow.lSn;
 
             InputSN snPad = new InputSN(main, sn);
@@ -1400,7 +1383,6 @@ namespace IC_Manager_Ver_2
 
                         str.Append("\n\n------- IDM DATA END -------");
                         String strtotal = str.ToString();
-                        Int32 len = (int)strtotal.Trim().Length;
                         // ASCII encoding turns any character outside 7-bit ASCII into '?', so the
                         // slot values must be plain ASCII.
                         byte[] buffer = System.Text.Encoding.ASCII.GetBytes(strtotal.Trim());
@@ -1506,7 +1488,6 @@ namespace IC_Manager_Ver_2
                         str.Append("\n\n------- IDM DATA END -------");
 
                         String strtotal = str.ToString();
-                        Int32 len = (int)strtotal.Trim().Length;
                         byte[] buffer = System.Text.Encoding.ASCII.GetBytes(strtotal.Trim());
                         fs.Write(buffer, 0, buffer.Length);
 
@@ -1535,10 +1516,10 @@ namespace IC_Manager_Ver_2
         /// Names the file &lt;serial&gt;_yyyyMMddHHmm.csv, using the current time. The rows come
         /// from the main form's user grid, in the grid's current order, not from the database.
         /// </summary>
-        private void IC_UlltoCsv(String lockSN)
+        private void IC_UlltoCsv(String lID)
         {
-            int lock_SN = Convert.ToInt32(lockSN);
-            ICMV2DataSet.lockRow lRow = main.mDB.lock_GetLockOne(lock_SN);
+            int lockID = Convert.ToInt32(lID);
+            ICMV2DataSet.lockRow lRow = main.mDB.lock_GetLockOne(lockID);
 
             String time = "";
             time = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("d2") + DateTime.Now.Day.ToString("d2") + DateTime.Now.Hour.ToString("d2") +
@@ -1587,7 +1568,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 // The CSV is encoded as Shift_JIS. Trim drops the CRLF after the last row, so the
                 // file ends without a newline.
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
@@ -1713,7 +1693,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -1818,7 +1797,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -1837,10 +1815,10 @@ namespace IC_Manager_Ver_2
         /// The management-lock card file has no Yes/No/Cancel step. It always holds 5 master slots
         /// and 300 user slots, with no RF section.
         /// </summary>
-        private void ML_UlltoTxt(String lockSN)
+        private void ML_UlltoTxt(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
             String sn = lRow.lock_SN, snFin = lRow.lock_SN;
 
             InputSN snPad = new InputSN(main, sn);
@@ -1927,7 +1905,6 @@ namespace IC_Manager_Ver_2
                     str.Append("\n\n------- IDM DATA END -------");
 
                     String strtotal = str.ToString();
-                    Int32 len = (int)strtotal.Trim().Length;
                     byte[] buffer = System.Text.Encoding.ASCII.GetBytes(strtotal.Trim());
                     fs.Write(buffer, 0, buffer.Length);
 
@@ -1952,10 +1929,10 @@ namespace IC_Manager_Ver_2
         /// Rows come from the main form's management-lock user grid. The file is named
         /// &lt;serial&gt;_yyyyMMddHHmm.csv using the current time.
         /// </summary>
-        private void ML_UlltoCsv(String lockSN)
+        private void ML_UlltoCsv(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
 
             String time = "";
             time = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("d2") + DateTime.Now.Day.ToString("d2") + DateTime.Now.Hour.ToString("d2") +
@@ -2011,7 +1988,6 @@ namespace IC_Manager_Ver_2
 
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -2098,9 +2074,8 @@ namespace IC_Manager_Ver_2
                         userID = result[3].ToString();
                         userPhone = result[2].ToString();
 
-                        // The lock code is narrowed to int and widened back to long before the
-                        // link lookup.
-                        MGMV2DataSet.t_userlinkRow ulRow = main.mDB.ml_getULrow((long)(int)lRow.lock_code, Convert.ToInt32(result[0].ToString()));
+                        // The lock code is narrowed to int before the link lookup.
+                        MGMV2DataSet.t_userlinkRow ulRow = main.mDB.ml_getULrow((int)lRow.lock_code, Convert.ToInt32(result[0].ToString()));
                         if (ulRow != null)
                         {
                             userType = ulRow[3].ToString();
@@ -2119,7 +2094,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -2138,10 +2112,10 @@ namespace IC_Manager_Ver_2
         /// JR locks go through the ML accessor. The rows are read from the JR user grid, with the
         /// same column positions as the ML export.
         /// </summary>
-        private void JR_UlltoCsv(String lockSN)
+        private void JR_UlltoCsv(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
 
             String time = "";
             time = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString("d2") + DateTime.Now.Day.ToString("d2") + DateTime.Now.Hour.ToString("d2") +
@@ -2194,7 +2168,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -2282,7 +2255,7 @@ namespace IC_Manager_Ver_2
                         userID = result[3].ToString();
                         userPhone = result[2].ToString();
 
-                        MGMV2DataSet.t_userlinkRow ulRow = main.mDB.ml_getULrow((long)(int)lRow.lock_code, Convert.ToInt32(result[0].ToString()));
+                        MGMV2DataSet.t_userlinkRow ulRow = main.mDB.ml_getULrow((int)lRow.lock_code, Convert.ToInt32(result[0].ToString()));
                         if (ulRow != null)
                         {
                             userType = ulRow[3].ToString();
@@ -2301,7 +2274,6 @@ namespace IC_Manager_Ver_2
                 }
 
                 String strtotal = str.ToString();
-                Int32 len = (int)strtotal.Trim().Length;
                 byte[] buffer = System.Text.Encoding.GetEncoding("Shift_JIS").GetBytes(strtotal.Trim());
                 fs.Write(buffer, 0, buffer.Length);
                 fs.Close();
@@ -2321,10 +2293,10 @@ namespace IC_Manager_Ver_2
         /// USER CARD QUANTITY line use "d4" (0001–3000), so the file holds over 3000 lines even for
         /// a few cards.
         /// </summary>
-        private void JR_UlltoTxt(String lockSN)
+        private void JR_UlltoTxt(String lock_code)
         {
-            Int64 lock_SN = Convert.ToInt64(lockSN);
-            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lock_SN);
+            Int64 lockCode = Convert.ToInt64(lock_code);
+            MGMV2DataSet.t_lockRow lRow = main.mDB.ml_getMLRow(lockCode);
             String sn = lRow.lock_SN, snFin = lRow.lock_SN;
 
             InputSN snPad = new InputSN(main, sn);
@@ -2410,7 +2382,6 @@ namespace IC_Manager_Ver_2
                     str.Append("\n\n------- IDM DATA END -------");
 
                     String strtotal = str.ToString();
-                    Int32 len = (int)strtotal.Trim().Length;
                     byte[] buffer = System.Text.Encoding.ASCII.GetBytes(strtotal.Trim());
                     fs.Write(buffer, 0, buffer.Length);
 
@@ -3237,7 +3208,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
             
             if (curPage == 1)
@@ -3256,26 +3227,26 @@ namespace IC_Manager_Ver_2
                 points[0].Y = 100;
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
-                pX = 100;
+                pY = 100;
 
                 // Header labels are right-aligned by subtracting their measured width from a fixed
                 // X. Data cells use the same anchors, and the centred ones subtract half the width
                 // instead.
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36],m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60],m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 560 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 560 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[61],m_SubFont);
-                g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 120;
                 points[1].Y = 120;
                 g.DrawLines(blackPen, points);
-                pX = 120;
+                pY = 120;
                 // conCnt is reset on page one so that a re-run of the document (preview first,
                 // then print) starts again from the first cell instead of from where the previous
                 // run ended.
@@ -3284,22 +3255,22 @@ namespace IC_Manager_Ver_2
             else
             {
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37],m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36],m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60],m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 580 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 580 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[61],m_SubFont);
-                g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
                 // Continuation pages carry only the column-header row, with no title block. Data
                 // starts 35 below the top margin, at 85.
-                pX += 35;
+                pY += 35;
             }
 
             // Each pass consumes five cells, matching the five cells per user that UserPrint
@@ -3313,75 +3284,75 @@ namespace IC_Manager_Ver_2
                 // the closing rule and page number go just under the last row, and finalPage is
                 // raised so PrintPage asks for another page. conCnt is left at the first undrawn
                 // cell.
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     // The page number, for example "-2-", is centred on X 415 under the closing
                     // rule.
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (this.prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString("No", m_SubFont);
-                    g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37],m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36],m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 375 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60],m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 580 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 580 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[61],m_SubFont);
-                    g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
-                    pX += 15;
+                    g.DrawString(main.langAr[61], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    // Cells are drawn at pX plus the text height with vertical centring, so each
-                    // row sits about one line below pX. The fixed X anchors are 55, 100, 360
+                    // Cells are drawn at pY plus the text height with vertical centring, so each
+                    // row sits about one line below pY. The fixed X anchors are 55, 100, 360
                     // (centred), 550 (centred) and 760 (right-aligned).
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 100, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 100, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 360 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 360 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 550 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 550 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
             // If the rows ran out above the limit, the closing rule and page number are placed at
             // the fixed 1050 line instead of under the last row. A full page already drew them in
             // the overflow branch.
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -3405,7 +3376,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
             
             
@@ -3423,7 +3394,7 @@ namespace IC_Manager_Ver_2
                 size = g.MeasureString(prn_Subject[5], m_SubFont);
                 g.DrawString(prn_Subject[5], m_SubFont, Brushes.Black, 760 - size.Width, 70 + size.Height, StrFormat);
 
-                pX = 100;
+                pY = 100;
                 points[0].Y = 100;
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
@@ -3431,30 +3402,30 @@ namespace IC_Manager_Ver_2
                 size = g.MeasureString("No", m_SubFont);
                 // The legend is drawn on the line at 100. Measuring "No" only sets its left
                 // offset, so the legend starts where the "No" header would.
-                g.DrawString("MC=MasterCard, UC=UserCard, RM=Remote", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("MC=MasterCard, UC=UserCard, RM=Remote", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 points[0].Y = 120;
                 points[1].Y = 120;
                 g.DrawLines(blackPen, points);
 
 
-                pX = 120;
+                pY = 120;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37],m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38],m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60],m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36],m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39],m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 140;
                 points[1].Y = 140;
                 g.DrawLines(blackPen, points);
-                pX = 140;
+                pY = 140;
                 // Reset on page one so a print after the preview starts from the first cell again.
                 conCnt = 0;
             }
@@ -3462,94 +3433,94 @@ namespace IC_Manager_Ver_2
             {
 
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37],m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38],m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60],m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36],m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39],m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             // Six cells are consumed per pass. Page one starts at 140, so (1050 - 140) / 15 + 1 =
             // 61 rows fit. Continuation pages fit 65.
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (this.prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString("No", m_SubFont);
-                    g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString("No", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37],m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 200 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[38],m_SubFont);
-                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 390 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60],m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 520 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36],m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 655 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39],m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
-                    pX += 15;
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 120, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 120, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 370 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 370 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 505 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 505 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 655 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 655 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
                     // The last cell is right-aligned to 760, the right end of the rules.
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -3574,7 +3545,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
 
             
@@ -3596,32 +3567,32 @@ namespace IC_Manager_Ver_2
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
 
-                pX = 100;
+                pY = 100;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString("MC=MasterCard, UC=UserCard, RM=Remote", m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString("MC=MasterCard, UC=UserCard, RM=Remote", m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 120;
                 points[1].Y = 120;
                 g.DrawLines(blackPen, points);
-                pX = 120;
+                pY = 120;
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 140;
                 points[1].Y = 140;
                 g.DrawLines(blackPen, points);
-                pX = 140;
+                pY = 140;
 
                 // Reset on page one for the same reason as the other drawers: a re-run must start
                 // from the first cell.
@@ -3631,94 +3602,94 @@ namespace IC_Manager_Ver_2
             {
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString(main.langAr[87], m_SubFont);
-                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37], m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[38], m_SubFont);
-                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60], m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36], m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39], m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                    pX += 15;
+                    pY += 15;
                 }
                 else
                 {
                     // Six cells per row. The first is left-aligned at 55, four are centred on 250,
                     // 400, 510 and 630, and the last is right-aligned to 760.
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -3743,7 +3714,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
 
             if (curPage == 1)
@@ -3764,43 +3735,43 @@ namespace IC_Manager_Ver_2
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
 
-                pX = 100;
+                pY = 100;
                 string str1 = "MC : 管理者カード, MP : 管理者パスワード,  DK : デイリーキー, UC : ユーザーカード";
                 string str2 = "BM : BLE管理者パスワード, BD : BLEデイリーキー, EM : BLE管理者パスワードの失敗";
                 string str3 = "ED :BLEデイリーキー失敗, SN : BLE SNエラー, ID : BLE IDエラー, CM : BLEコマンドエラー";
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
-                pX = 120;
+                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
+                pY = 120;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
-                pX = 140;
+                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
+                pY = 140;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str3, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(str3, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
                 
                 // This rule closes the legend block. Its Y must move if a legend line is added or
                 // removed, or the headers will overlap it.
                 points[0].Y = 160;
                 points[1].Y = 160;
                 g.DrawLines(blackPen, points);
-                pX = 160;
+                pY = 160;
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 180;
                 points[1].Y = 180;
                 g.DrawLines(blackPen, points);
-                pX = 180;
+                pY = 180;
 
                 conCnt = 0;
             }
@@ -3808,92 +3779,92 @@ namespace IC_Manager_Ver_2
             {
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString(main.langAr[87], m_SubFont);
-                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37], m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[38], m_SubFont);
-                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60], m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36], m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39], m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                    pX += 15;
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -3918,7 +3889,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
             if (curPage == 1)
             {
@@ -3938,128 +3909,128 @@ namespace IC_Manager_Ver_2
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
 
-                pX = 100;
+                pY = 100;
                 string str1 = "MC : 管理者カード, MP : 管理者パスワード, UC : ユーザーカード, UP : ユーザーのパスワード";
                 string str2 = "AB : チェンジキーA→B, BA : チェンジキーB→A, DK : デイリーキー, TK : 時間制限キー";
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
-                pX = 120;
+                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
+                pY = 120;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 140;
                 points[1].Y = 140;
                 g.DrawLines(blackPen, points);
-                pX = 140;
+                pY = 140;
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 160;
                 points[1].Y = 160;
                 g.DrawLines(blackPen, points);
-                pX = 160;
+                pY = 160;
                 conCnt = 0;
             }
             else
             {
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39],m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString(main.langAr[87], m_SubFont);
-                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37], m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[38], m_SubFont);
-                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60], m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36], m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39], m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat); 
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat); 
 
-                    pX += 15;
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -4084,7 +4055,7 @@ namespace IC_Manager_Ver_2
             Point[] points = new Point[2];
             points[0].X = 55;
             points[1].X = 760;
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
             if (curPage == 1)
             {
@@ -4104,128 +4075,128 @@ namespace IC_Manager_Ver_2
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
 
-                pX = 100;
+                pY = 100;
                 string str1 = "MC(O):管理者カード(Out), PW(O):パスワード, UC(O):ユーザーカード(Out),MC(I):管理者カード(In)";
                 string str2 = "CF(I):カード失敗(In), PF:パスワード失敗, CF(O):カード失敗(Out)";
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
-                pX = 120;
+                g.DrawString(str1, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
+                pY = 120;
                 size = g.MeasureString("No", m_SubFont);
-                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(str2, m_SubFont, Brushes.Black, 75 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 140;
                 points[1].Y = 140;
                 g.DrawLines(blackPen, points);
-                pX = 140;
+                pY = 140;
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 160;
                 points[1].Y = 160;
                 g.DrawLines(blackPen, points);
-                pX = 160;
+                pY = 160;
                 conCnt = 0;
             }
             else
             {
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[38], m_SubFont);
-                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39],m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
                     size = g.MeasureString(main.langAr[87], m_SubFont);
-                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37],m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 255 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[38],m_SubFont);
-                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[38], m_SubFont, Brushes.Black, 425 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60],m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 525 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36],m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 640 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39],m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                    pX += 15;
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 250 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 400 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 510 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 630 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
@@ -4252,7 +4223,7 @@ namespace IC_Manager_Ver_2
             points[0].X = 55;
             points[1].X = 760;
             
-            Single pX = 50;
+            Single pY = 50;
             SizeF size;
 
             if (curPage == 1)
@@ -4273,119 +4244,119 @@ namespace IC_Manager_Ver_2
                 points[1].Y = 100;
                 g.DrawLines(blackPen, points);
 
-                pX = 100;
+                pY = 100;
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[47], m_SubFont);
-                g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
                 points[0].Y = 120;
                 points[1].Y = 120;
                 g.DrawLines(blackPen, points);
-                pX = 120;
+                pY = 120;
                 conCnt = 0;
             }
             else
             {
 
                 size = g.MeasureString(main.langAr[87], m_SubFont);
-                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[47], m_SubFont);
-                g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[37], m_SubFont);
-                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[60], m_SubFont);
-                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[36], m_SubFont);
-                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pY + size.Height - 5, StrFormat);
                 size = g.MeasureString(main.langAr[39], m_SubFont);
-                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                points[0].Y = (int)pX + 30;
-                points[1].Y = (int)pX + 30;
+                points[0].Y = (int)pY + 30;
+                points[1].Y = (int)pY + 30;
                 g.DrawLines(blackPen, points);
-                pX += 35;
+                pY += 35;
             }
 
             while (conCnt < prn_Contents.Count() - 2)
             {
-                if (pX > 1050)
+                if (pY > 1050)
                 {
-                    points[0].Y = (int)pX + 15;
-                    points[1].Y = (int)pX + 15;
-                    pX += 25;
+                    points[0].Y = (int)pY + 15;
+                    points[1].Y = (int)pY + 15;
+                    pY += 25;
                     g.DrawLines(blackPen, points);
 
                     size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
-                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString("-" + curPage.ToString() + "-", m_SmallFont, Brushes.Black, 415 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     finalPage++;
                     break;
                 }
                 else if (prn_Contents[conCnt] == "^Line^")
                 {
-                    pX += 15;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    pY += 15;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
-                    pX += 10;
+                    pY += 10;
                     size = g.MeasureString(prn_Contents[conCnt], m_SubFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pX, StrFormat);
-                    pX += 10;
-                    points[0].Y = (int)pX;
-                    points[1].Y = (int)pX;
+                    g.DrawString(prn_Contents[conCnt++], m_SubFont, Brushes.Black, 55, pY, StrFormat);
+                    pY += 10;
+                    points[0].Y = (int)pY;
+                    points[1].Y = (int)pY;
                     g.DrawLines(blackPen, points);
                     conCnt++;
 
                     size = g.MeasureString(main.langAr[87], m_SubFont);
-                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[87], m_SubFont, Brushes.Black, 85 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[47], m_SubFont);
-                    g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[47], m_SubFont, Brushes.Black, 190 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[37], m_SubFont);
-                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[37], m_SubFont, Brushes.Black, 300 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[60], m_SubFont);
-                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[60], m_SubFont, Brushes.Black, 440 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[36], m_SubFont);
-                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[36], m_SubFont, Brushes.Black, 570 - size.Width, pY + size.Height - 5, StrFormat);
                     size = g.MeasureString(main.langAr[39], m_SubFont);
-                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pX + size.Height - 5, StrFormat);
+                    g.DrawString(main.langAr[39], m_SubFont, Brushes.Black, 760 - size.Width, pY + size.Height - 5, StrFormat);
 
-                    pX += 15;
+                    pY += 15;
                 }
                 else
                 {
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 55, pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
                     // Columns two to five are centred on 180, 285, 420 and 550. These follow the
                     // entrance cell order time, room, IDM, phone, ID, type.
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 180 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 180 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 285 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 285 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 420 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 420 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 550 - (int)(size.Width / 2), pX + size.Height, StrFormat);
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 550 - (int)(size.Width / 2), pY + size.Height, StrFormat);
                     size = g.MeasureString(prn_Contents[conCnt], m_SmallFont);
-                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pX + size.Height, StrFormat);
-                    pX += 15;
+                    g.DrawString(prn_Contents[conCnt++], m_SmallFont, Brushes.Black, 760 - size.Width, pY + size.Height, StrFormat);
+                    pY += 15;
                 }
             }
 
-            if (pX < 1050)
+            if (pY < 1050)
             {
                 points[0].Y = 1050;
                 points[1].Y = 1050;
 
-                pX += 25;
+                pY += 25;
                 g.DrawLines(blackPen, points);
 
                 size = g.MeasureString("-" + curPage.ToString() + "-", m_SmallFont);
