@@ -1069,8 +1069,8 @@ namespace IC_Manager_Ver_2 {
             private DataColumn columnlID;
             private DataColumn columnpiObj;
 
-            // The OnRow* overrides in ICMV2DataSet.Designer.cs raise these: Changed, Changing, Deleted, Deleting.
-            public event padIRowChangeEventHandler co, cn, cq, cp;
+            // The OnRow* overrides in ICMV2DataSet.Designer.cs raise these.
+            public event padIRowChangeEventHandler padIRowChanged, padIRowChanging, padIRowDeleted, padIRowDeleting;
 
             [DebuggerNonUserCode]
             public padIDataTable() {

@@ -31,32 +31,32 @@ namespace IC_Manager_Ver_2 {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.co != null)) {
-                    this.co(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
+                if ((this.padIRowChanged != null)) {
+                    this.padIRowChanged(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.cn != null)) {
-                    this.cn(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
+                if ((this.padIRowChanging != null)) {
+                    this.padIRowChanging(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.cq != null)) {
-                    this.cq(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
+                if ((this.padIRowDeleted != null)) {
+                    this.padIRowDeleted(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.cp != null)) {
-                    this.cp(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
+                if ((this.padIRowDeleting != null)) {
+                    this.padIRowDeleting(this, new padIRowChangeEvent(((padIRow)(e.Row)), e.Action));
                 }
             }
             

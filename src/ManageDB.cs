@@ -27,8 +27,7 @@ namespace IC_Manager_Ver_2
                 // Single throws when there is no match or more than one, and the empty catch turns
                 // both cases into a null return. Callers cannot tell a missing apartment from a
                 // duplicate.
-                var query = apt_GetApt().Single(p => p.aID == aid);
-                temp = query;
+                temp = apt_GetApt().Single(p => p.aID == aid);
             }
             catch
             {
@@ -47,8 +46,7 @@ namespace IC_Manager_Ver_2
             {
                 // When two apartments share a name, the result is null, the same as when none has
                 // that name.
-                var query = apt_GetApt().Single(p => p.aName == name);
-                temp = query;
+                temp = apt_GetApt().Single(p => p.aName == name);
             }
             catch
             {
@@ -75,8 +73,7 @@ namespace IC_Manager_Ver_2
             try
             {
                 // A card IDM shared by two users yields null, just like an unknown IDM.
-                var search = query.Single(p => p.uIDM == IDM);
-                temp = search;
+                temp = query.Single(p => p.uIDM == IDM);
             }
             catch
             {
@@ -93,8 +90,7 @@ namespace IC_Manager_Ver_2
             var query = user_GetUser();
             try
             {
-                var search = query.Single(p => p.uID == uID);
-                temp = search;
+                temp = query.Single(p => p.uID == uID);
             }
             catch
             {
@@ -195,8 +191,7 @@ namespace IC_Manager_Ver_2
                 // The serial number is matched only within one apartment's locks, so the same
                 // serial number may exist in other apartments.
                 var list = lock_GetLock(aID);
-                var q = list.Single(p => p.lSn == sn);
-                tempLockRow = q;
+                tempLockRow = list.Single(p => p.lSn == sn);
             }
             catch
             {
@@ -214,8 +209,7 @@ namespace IC_Manager_Ver_2
                 var list = lock_GetLock();
                 // The search covers all locks in every apartment, so lID must be unique across the
                 // whole table.
-                var a = list.Single(p => p.lID == lid);
-                tempRow = a;
+                tempRow = list.Single(p => p.lID == lid);
             }
             catch
             {
@@ -260,8 +254,7 @@ namespace IC_Manager_Ver_2
                 // The result is null when the user has no link to this lock, or more than one
                 // link.
                 var list = ull_GetUll(lid);
-                var a = list.Single(p => p.uID == uid);
-                temp = a;
+                temp = list.Single(p => p.uID == uid);
             }
             catch
             {
@@ -279,8 +272,7 @@ namespace IC_Manager_Ver_2
             {
                 var list = ull_GetUll();
                 // The link row's own key is ull_ID, which is different from lID and uID.
-                var a = list.Single(p => p.ull_ID == uulID);
-                temp = a;
+                temp = list.Single(p => p.ull_ID == uulID);
             }
             catch
             {
@@ -395,8 +387,7 @@ namespace IC_Manager_Ver_2
                 // same name can exist in different apartments. A duplicate name within one
                 // apartment makes Single throw, and the method returns null.
                 var list = ent_GetEntrance(aid);
-                var q = list.Single(p => p.eName == sn);
-                temp = q;
+                temp = list.Single(p => p.eName == sn);
             }
             catch
             {
@@ -434,8 +425,7 @@ namespace IC_Manager_Ver_2
             {
                 var list = ent_GetEntrance();
                 // The search covers all entrances regardless of apartment.
-                var q = list.Single(p => p.eID == eid);
-                temp = q;
+                temp = list.Single(p => p.eID == eid);
             }
             catch
             {
@@ -566,8 +556,7 @@ namespace IC_Manager_Ver_2
             try
             {
                 // Pad names must be unique within one lock. Otherwise the result is null.
-                var query = list.Single(p => p.piName == piName);
-                temp = query;
+                temp = list.Single(p => p.piName == piName);
             }
             catch
             {
@@ -585,8 +574,7 @@ namespace IC_Manager_Ver_2
             var list = pi_GetPad();
             try
             {
-                var query = list.Single(p => p.piID == piID);
-                temp = query;
+                temp = list.Single(p => p.piID == piID);
             }
             catch
             {
@@ -668,8 +656,7 @@ namespace IC_Manager_Ver_2
             try
             {
                 // Pad names must be unique within one entrance. Otherwise the result is null.
-                var query = list.Single(p => p.peName == peName);
-                temp = query;
+                temp = list.Single(p => p.peName == peName);
             }
             catch
             {
@@ -687,8 +674,7 @@ namespace IC_Manager_Ver_2
             var list = pe_GetPad();
             try
             {
-                var query = list.Single(p => p.peID == peID);
-                temp = query;
+                temp = list.Single(p => p.peID == peID);
             }
             catch
             {
@@ -750,8 +736,7 @@ namespace IC_Manager_Ver_2
             {
                 var orig = loc_GetLocation();
                 // A missing or duplicated location name gives null.
-                var q = orig.Single(p => p.lLocation == locName);
-                temp = q;
+                temp = orig.Single(p => p.lLocation == locName);
             }
             catch
             {
@@ -866,8 +851,7 @@ namespace IC_Manager_Ver_2
             MGMV2DataSet.t_lockRow temp = null;
             try
             {
-                var q = list.Single(p => p.lock_SN == sn);
-                temp = q;
+                temp = list.Single(p => p.lock_SN == sn);
             }
             catch
             {
@@ -883,8 +867,7 @@ namespace IC_Manager_Ver_2
             MGMV2DataSet.t_lockRow temp = null;
             try
             {
-                var q = list.Single(p => p.lock_SN == sn);
-                temp = q;
+                temp = list.Single(p => p.lock_SN == sn);
             }
             catch
             {
@@ -899,8 +882,7 @@ namespace IC_Manager_Ver_2
             MGMV2DataSet.t_lockRow temp = null;
             try
             {
-                var q = list.Single(p => p.lock_SN == sn);
-                temp = q;
+                temp = list.Single(p => p.lock_SN == sn);
             }
             catch
             {
@@ -915,8 +897,7 @@ namespace IC_Manager_Ver_2
             try
             {
                 // The lookup by lock_code covers every lock type and every apartment.
-                var q = orig.Single(p => p.lock_code == mlCode);
-                temp = q;
+                temp = orig.Single(p => p.lock_code == mlCode);
             }
             catch
             {
@@ -956,15 +937,14 @@ namespace IC_Manager_Ver_2
             }
             return temp;
         }
-        public MGMV2DataSet.t_userlinkRow ml_getULrow(long ucode)
+        public MGMV2DataSet.t_userlinkRow ml_getULrow(long ulCode)
         {
             MGMV2DataSet.t_userlinkRow temp = null;
             var list = ml_getULTable();
             try
             {
                 // ul_code is the link row's own key, not a user code.
-                var q = list.Single(p => p.ul_code == ucode);
-                temp = q;
+                temp = list.Single(p => p.ul_code == ulCode);
             }
             catch
             {
@@ -1014,8 +994,7 @@ namespace IC_Manager_Ver_2
             {
                 // A pad name must be unique within one lock for this to return a row. Otherwise
                 // the result is null.
-                var q = list.Single(p => p.pad_Name == name);
-                temp = q;
+                temp = list.Single(p => p.pad_Name == name);
             }
             catch
             {
@@ -1030,8 +1009,7 @@ namespace IC_Manager_Ver_2
             try
             {
                 // The lookup by pad_code searches across all locks.
-                var q = list.Single(p => p.pad_code == pcode);
-                temp = q;
+                temp = list.Single(p => p.pad_code == pcode);
             }
             catch
             {

@@ -123,76 +123,76 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
       dataTableMapping.ColumnMappings.Add("aNo", "aNo");
       dataTableMapping.ColumnMappings.Add("aID", "aID");
       dataTableMapping.ColumnMappings.Add("aPass", "aPass");
-      ((DbDataAdapter) this._adapter).TableMappings.Add(dataTableMapping);
+      this._adapter.TableMappings.Add(dataTableMapping);
       this._adapter.DeleteCommand = new SQLiteCommand();
       this._adapter.DeleteCommand.Connection = this.Connection;
-      ((DbCommand) this._adapter.DeleteCommand).CommandText = "DELETE FROM [admin] WHERE (([aNo] = @Original_aNo) AND ([aID] = @Original_aID) AND ([aPass] = @Original_aPass))";
-      ((DbCommand) this._adapter.DeleteCommand).CommandType = CommandType.Text;
+      this._adapter.DeleteCommand.CommandText = "DELETE FROM [admin] WHERE (([aNo] = @Original_aNo) AND ([aID] = @Original_aID) AND ([aPass] = @Original_aPass))";
+      this._adapter.DeleteCommand.CommandType = CommandType.Text;
       SQLiteParameter sqLiteParameter1 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter1).ParameterName = "@Original_aNo";
-      ((DbParameter) sqLiteParameter1).DbType = DbType.Int64;
-      ((DbParameter) sqLiteParameter1).DbType = DbType.Int64;
-      ((DbParameter) sqLiteParameter1).SourceColumn = "aNo";
-      ((DbParameter) sqLiteParameter1).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter1.ParameterName = "@Original_aNo";
+      sqLiteParameter1.DbType = DbType.Int64;
+      sqLiteParameter1.DbType = DbType.Int64;
+      sqLiteParameter1.SourceColumn = "aNo";
+      sqLiteParameter1.SourceVersion = DataRowVersion.Original;
       this._adapter.DeleteCommand.Parameters.Add((DbParameter) sqLiteParameter1);
       SQLiteParameter sqLiteParameter2 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter2).ParameterName = "@Original_aID";
-      ((DbParameter) sqLiteParameter2).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter2).SourceColumn = "aID";
-      ((DbParameter) sqLiteParameter2).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter2.ParameterName = "@Original_aID";
+      sqLiteParameter2.DbType = DbType.String;
+      sqLiteParameter2.SourceColumn = "aID";
+      sqLiteParameter2.SourceVersion = DataRowVersion.Original;
       this._adapter.DeleteCommand.Parameters.Add((DbParameter) sqLiteParameter2);
       SQLiteParameter sqLiteParameter3 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter3).ParameterName = "@Original_aPass";
-      ((DbParameter) sqLiteParameter3).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter3).SourceColumn = "aPass";
-      ((DbParameter) sqLiteParameter3).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter3.ParameterName = "@Original_aPass";
+      sqLiteParameter3.DbType = DbType.String;
+      sqLiteParameter3.SourceColumn = "aPass";
+      sqLiteParameter3.SourceVersion = DataRowVersion.Original;
       this._adapter.DeleteCommand.Parameters.Add((DbParameter) sqLiteParameter3);
       this._adapter.InsertCommand = new SQLiteCommand();
       this._adapter.InsertCommand.Connection = this.Connection;
-      ((DbCommand) this._adapter.InsertCommand).CommandText = "INSERT INTO [admin] ([aID], [aPass]) VALUES (@aID, @aPass)";
-      ((DbCommand) this._adapter.InsertCommand).CommandType = CommandType.Text;
+      this._adapter.InsertCommand.CommandText = "INSERT INTO [admin] ([aID], [aPass]) VALUES (@aID, @aPass)";
+      this._adapter.InsertCommand.CommandType = CommandType.Text;
       SQLiteParameter sqLiteParameter4 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter4).ParameterName = "@aID";
-      ((DbParameter) sqLiteParameter4).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter4).SourceColumn = "aID";
+      sqLiteParameter4.ParameterName = "@aID";
+      sqLiteParameter4.DbType = DbType.String;
+      sqLiteParameter4.SourceColumn = "aID";
       this._adapter.InsertCommand.Parameters.Add((DbParameter) sqLiteParameter4);
       SQLiteParameter sqLiteParameter5 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter5).ParameterName = "@aPass";
-      ((DbParameter) sqLiteParameter5).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter5).SourceColumn = "aPass";
+      sqLiteParameter5.ParameterName = "@aPass";
+      sqLiteParameter5.DbType = DbType.String;
+      sqLiteParameter5.SourceColumn = "aPass";
       this._adapter.InsertCommand.Parameters.Add((DbParameter) sqLiteParameter5);
       this._adapter.UpdateCommand = new SQLiteCommand();
       this._adapter.UpdateCommand.Connection = this.Connection;
-      ((DbCommand) this._adapter.UpdateCommand).CommandText = "UPDATE [admin] SET [aID] = @aID, [aPass] = @aPass WHERE (([aNo] = @Original_aNo) AND ([aID] = @Original_aID) AND ([aPass] = @Original_aPass))";
-      ((DbCommand) this._adapter.UpdateCommand).CommandType = CommandType.Text;
+      this._adapter.UpdateCommand.CommandText = "UPDATE [admin] SET [aID] = @aID, [aPass] = @aPass WHERE (([aNo] = @Original_aNo) AND ([aID] = @Original_aID) AND ([aPass] = @Original_aPass))";
+      this._adapter.UpdateCommand.CommandType = CommandType.Text;
       SQLiteParameter sqLiteParameter6 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter6).ParameterName = "@aID";
-      ((DbParameter) sqLiteParameter6).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter6).SourceColumn = "aID";
+      sqLiteParameter6.ParameterName = "@aID";
+      sqLiteParameter6.DbType = DbType.String;
+      sqLiteParameter6.SourceColumn = "aID";
       this._adapter.UpdateCommand.Parameters.Add((DbParameter) sqLiteParameter6);
       SQLiteParameter sqLiteParameter7 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter7).ParameterName = "@aPass";
-      ((DbParameter) sqLiteParameter7).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter7).SourceColumn = "aPass";
+      sqLiteParameter7.ParameterName = "@aPass";
+      sqLiteParameter7.DbType = DbType.String;
+      sqLiteParameter7.SourceColumn = "aPass";
       this._adapter.UpdateCommand.Parameters.Add((DbParameter) sqLiteParameter7);
       SQLiteParameter sqLiteParameter8 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter8).ParameterName = "@Original_aNo";
-      ((DbParameter) sqLiteParameter8).DbType = DbType.Int64;
-      ((DbParameter) sqLiteParameter8).DbType = DbType.Int64;
-      ((DbParameter) sqLiteParameter8).SourceColumn = "aNo";
-      ((DbParameter) sqLiteParameter8).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter8.ParameterName = "@Original_aNo";
+      sqLiteParameter8.DbType = DbType.Int64;
+      sqLiteParameter8.DbType = DbType.Int64;
+      sqLiteParameter8.SourceColumn = "aNo";
+      sqLiteParameter8.SourceVersion = DataRowVersion.Original;
       this._adapter.UpdateCommand.Parameters.Add((DbParameter) sqLiteParameter8);
       SQLiteParameter sqLiteParameter9 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter9).ParameterName = "@Original_aID";
-      ((DbParameter) sqLiteParameter9).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter9).SourceColumn = "aID";
-      ((DbParameter) sqLiteParameter9).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter9.ParameterName = "@Original_aID";
+      sqLiteParameter9.DbType = DbType.String;
+      sqLiteParameter9.SourceColumn = "aID";
+      sqLiteParameter9.SourceVersion = DataRowVersion.Original;
       this._adapter.UpdateCommand.Parameters.Add((DbParameter) sqLiteParameter9);
       SQLiteParameter sqLiteParameter10 = new SQLiteParameter();
-      ((DbParameter) sqLiteParameter10).ParameterName = "@Original_aPass";
-      ((DbParameter) sqLiteParameter10).DbType = DbType.String;
-      ((DbParameter) sqLiteParameter10).SourceColumn = "aPass";
-      ((DbParameter) sqLiteParameter10).SourceVersion = DataRowVersion.Original;
+      sqLiteParameter10.ParameterName = "@Original_aPass";
+      sqLiteParameter10.DbType = DbType.String;
+      sqLiteParameter10.SourceColumn = "aPass";
+      sqLiteParameter10.SourceVersion = DataRowVersion.Original;
       this._adapter.UpdateCommand.Parameters.Add((DbParameter) sqLiteParameter10);
     }
 
@@ -200,7 +200,7 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     private void InitConnection()
     {
       this._connection = new SQLiteConnection();
-      ((DbConnection) this._connection).ConnectionString = MainForm.adbCon;
+      this._connection.ConnectionString = MainForm.adbCon;
     }
 
     [DebuggerNonUserCode]
@@ -209,8 +209,8 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
       this._commandCollection = new SQLiteCommand[1];
       this._commandCollection[0] = new SQLiteCommand();
       this._commandCollection[0].Connection = this.Connection;
-      ((DbCommand) this._commandCollection[0]).CommandText = "SELECT [aNo], [aID], [aPass] FROM [admin]";
-      ((DbCommand) this._commandCollection[0]).CommandType = CommandType.Text;
+      this._commandCollection[0].CommandText = "SELECT [aNo], [aID], [aPass] FROM [admin]";
+      this._commandCollection[0].CommandType = CommandType.Text;
     }
 
     [HelpKeyword("vs.data.TableAdapter")]
@@ -220,8 +220,8 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     {
       this.Adapter.SelectCommand = this.CommandCollection[0];
       if (this.ClearBeforeFill)
-        ((DataTable) dataTable).Clear();
-      return ((DbDataAdapter) this.Adapter).Fill((DataTable) dataTable);
+        dataTable.Clear();
+      return this.Adapter.Fill(dataTable);
     }
 
     [DebuggerNonUserCode]
@@ -231,7 +231,7 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     {
       this.Adapter.SelectCommand = this.CommandCollection[0];
       ADBDataSet.adminDataTable dataTable = new ADBDataSet.adminDataTable();
-      ((DbDataAdapter) this.Adapter).Fill((DataTable) dataTable);
+      this.Adapter.Fill(dataTable);
       return dataTable;
     }
 
@@ -239,21 +239,21 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     [DebuggerNonUserCode]
     public virtual int Update(ADBDataSet.adminDataTable dataTable)
     {
-      return ((DbDataAdapter) this.Adapter).Update((DataTable) dataTable);
+      return this.Adapter.Update(dataTable);
     }
 
     [DebuggerNonUserCode]
     [HelpKeyword("vs.data.TableAdapter")]
     public virtual int Update(ADBDataSet dataSet)
     {
-      return ((DbDataAdapter) this.Adapter).Update((DataSet) dataSet, "admin");
+      return this.Adapter.Update(dataSet, "admin");
     }
 
     [DebuggerNonUserCode]
     [HelpKeyword("vs.data.TableAdapter")]
     public virtual int Update(DataRow dataRow)
     {
-      return ((DbDataAdapter) this.Adapter).Update(new DataRow[1]
+      return this.Adapter.Update(new DataRow[1]
       {
         dataRow
       });
@@ -263,7 +263,7 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     [DebuggerNonUserCode]
     public virtual int Update(DataRow[] dataRows)
     {
-      return ((DbDataAdapter) this.Adapter).Update(dataRows);
+      return this.Adapter.Update(dataRows);
     }
 
     [DebuggerNonUserCode]
@@ -271,24 +271,24 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     [DataObjectMethod(DataObjectMethodType.Delete, true)]
     public virtual int Delete(long Original_aNo, string Original_aID, string Original_aPass)
     {
-      ((DbParameter) this.Adapter.DeleteCommand.Parameters[0]).Value = (object) Original_aNo;
+      this.Adapter.DeleteCommand.Parameters[0].Value = Original_aNo;
       if (Original_aID == null)
         throw new ArgumentNullException("Original_aID");
-      ((DbParameter) this.Adapter.DeleteCommand.Parameters[1]).Value = (object) Original_aID;
+      this.Adapter.DeleteCommand.Parameters[1].Value = Original_aID;
       if (Original_aPass == null)
         throw new ArgumentNullException("Original_aPass");
-      ((DbParameter) this.Adapter.DeleteCommand.Parameters[2]).Value = (object) Original_aPass;
-      ConnectionState state = ((DbConnection) this.Adapter.DeleteCommand.Connection).State;
-      if ((((DbConnection) this.Adapter.DeleteCommand.Connection).State & ConnectionState.Open) != ConnectionState.Open)
-        ((DbConnection) this.Adapter.DeleteCommand.Connection).Open();
+      this.Adapter.DeleteCommand.Parameters[2].Value = Original_aPass;
+      ConnectionState state = this.Adapter.DeleteCommand.Connection.State;
+      if ((this.Adapter.DeleteCommand.Connection.State & ConnectionState.Open) != ConnectionState.Open)
+        this.Adapter.DeleteCommand.Connection.Open();
       try
       {
-        return ((DbCommand) this.Adapter.DeleteCommand).ExecuteNonQuery();
+        return this.Adapter.DeleteCommand.ExecuteNonQuery();
       }
       finally
       {
         if (state == ConnectionState.Closed)
-          ((DbConnection) this.Adapter.DeleteCommand.Connection).Close();
+          this.Adapter.DeleteCommand.Connection.Close();
       }
     }
 
@@ -299,21 +299,21 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     {
       if (aID == null)
         throw new ArgumentNullException("aID");
-      ((DbParameter) this.Adapter.InsertCommand.Parameters[0]).Value = (object) aID;
+      this.Adapter.InsertCommand.Parameters[0].Value = aID;
       if (aPass == null)
         throw new ArgumentNullException("aPass");
-      ((DbParameter) this.Adapter.InsertCommand.Parameters[1]).Value = (object) aPass;
-      ConnectionState state = ((DbConnection) this.Adapter.InsertCommand.Connection).State;
-      if ((((DbConnection) this.Adapter.InsertCommand.Connection).State & ConnectionState.Open) != ConnectionState.Open)
-        ((DbConnection) this.Adapter.InsertCommand.Connection).Open();
+      this.Adapter.InsertCommand.Parameters[1].Value = aPass;
+      ConnectionState state = this.Adapter.InsertCommand.Connection.State;
+      if ((this.Adapter.InsertCommand.Connection.State & ConnectionState.Open) != ConnectionState.Open)
+        this.Adapter.InsertCommand.Connection.Open();
       try
       {
-        return ((DbCommand) this.Adapter.InsertCommand).ExecuteNonQuery();
+        return this.Adapter.InsertCommand.ExecuteNonQuery();
       }
       finally
       {
         if (state == ConnectionState.Closed)
-          ((DbConnection) this.Adapter.InsertCommand.Connection).Close();
+          this.Adapter.InsertCommand.Connection.Close();
       }
     }
 
@@ -324,28 +324,28 @@ namespace IC_Manager_Ver_2.ADBDataSetTableAdapters
     {
       if (aID == null)
         throw new ArgumentNullException("aID");
-      ((DbParameter) this.Adapter.UpdateCommand.Parameters[0]).Value = (object) aID;
+      this.Adapter.UpdateCommand.Parameters[0].Value = aID;
       if (aPass == null)
         throw new ArgumentNullException("aPass");
-      ((DbParameter) this.Adapter.UpdateCommand.Parameters[1]).Value = (object) aPass;
-      ((DbParameter) this.Adapter.UpdateCommand.Parameters[2]).Value = (object) Original_aNo;
+      this.Adapter.UpdateCommand.Parameters[1].Value = aPass;
+      this.Adapter.UpdateCommand.Parameters[2].Value = Original_aNo;
       if (Original_aID == null)
         throw new ArgumentNullException("Original_aID");
-      ((DbParameter) this.Adapter.UpdateCommand.Parameters[3]).Value = (object) Original_aID;
+      this.Adapter.UpdateCommand.Parameters[3].Value = Original_aID;
       if (Original_aPass == null)
         throw new ArgumentNullException("Original_aPass");
-      ((DbParameter) this.Adapter.UpdateCommand.Parameters[4]).Value = (object) Original_aPass;
-      ConnectionState state = ((DbConnection) this.Adapter.UpdateCommand.Connection).State;
-      if ((((DbConnection) this.Adapter.UpdateCommand.Connection).State & ConnectionState.Open) != ConnectionState.Open)
-        ((DbConnection) this.Adapter.UpdateCommand.Connection).Open();
+      this.Adapter.UpdateCommand.Parameters[4].Value = Original_aPass;
+      ConnectionState state = this.Adapter.UpdateCommand.Connection.State;
+      if ((this.Adapter.UpdateCommand.Connection.State & ConnectionState.Open) != ConnectionState.Open)
+        this.Adapter.UpdateCommand.Connection.Open();
       try
       {
-        return ((DbCommand) this.Adapter.UpdateCommand).ExecuteNonQuery();
+        return this.Adapter.UpdateCommand.ExecuteNonQuery();
       }
       finally
       {
         if (state == ConnectionState.Closed)
-          ((DbConnection) this.Adapter.UpdateCommand.Connection).Close();
+          this.Adapter.UpdateCommand.Connection.Close();
       }
     }
   }
