@@ -30,7 +30,9 @@ namespace IC_Manager_Ver_2
             initDialog();
             nowInfoInit();
             Login ln = new Login(this);
-            if (DialogResult.Yes != ln.ShowDialog()) {
+            DialogResult loginResult = ln.ShowDialog();
+            ln.Dispose();
+            if (DialogResult.Yes != loginResult) {
                 // Exit posts the shutdown but returns here, so the user window is not created.
                 Application.Exit();
                 return;
@@ -677,6 +679,7 @@ namespace IC_Manager_Ver_2
                 MessageBox.Show(msgAr[2] + " \r\n" + msgAr[3]);
                 ManageApt ma = new ManageApt(this);
                 ma.ShowDialog();
+                ma.Dispose();
                 return;
             }
             
@@ -775,6 +778,7 @@ namespace IC_Manager_Ver_2
         private void menu_Apt_Click(object sender, EventArgs e) {
             ManageApt ma = new ManageApt(this);
             ma.ShowDialog();
+            ma.Dispose();
         }
 
         private void menu_User_Click(object sender, EventArgs e) {

@@ -111,14 +111,17 @@ namespace IC_Manager_Ver_2.Tests
     public class BuildingUserTests
     {
         // Manage > buildings: a name under 2 characters and a duplicate are refused, a new one
-        // reaches every page; a building with a lock or entrance stays, one without is deleted.
+        // reaches every page; a building with a lock or entrance stays, one without is deleted;
+        // the window is disposed once closed.
         [Fact]
         public void BuildingsAreAddedAndDeleted()
         {
             Ui.Run(main =>
             {
+                ManageApt dialog = null;
                 Ui.Dialog<ManageApt>(() => App.Click(main, "menu_Apt"), d =>
                 {
+                    dialog = d;
                     foreach (string name in new[] { "a", "さくら荘", "ひまわり荘" })
                     {
                         Ui.Type(d, "text_name", name);
@@ -138,6 +141,7 @@ namespace IC_Manager_Ver_2.Tests
                     }
                     d.Close();
                 });
+                Assert.True(dialog.IsDisposed);
                 Assert.Equal(new[] { main.msgAr[37], main.msgAr[38], main.msgAr[58] }, App.Messages);
                 Assert.Equal(new[] { "さくら荘" }, Ui.Items(main, "icl_list_Apt"));
                 Assert.Equal("さくら荘", Ui.Query("select group_concat(aName) from apt"));

@@ -175,19 +175,20 @@ namespace IC_Manager_Ver_2.Tests
             }, Apts);
         }
 
-        // With no building yet, msgAr[2] and msgAr[3] are shown and the building window opens.
+        // With no building yet, msgAr[2] and msgAr[3] are shown and the building window opens; it is
+        // disposed once closed.
         [Fact]
         public void OpenWithoutBuildingOpensBuildingWindow()
         {
             App.Run(main =>
             {
-                bool opened = false;
+                Form opened = null;
                 App.Messages.Clear();
                 App.Expect(f => App.IsMessage(f) && App.Answer(f, DialogResult.OK),
-                           f => f is ManageApt && (opened = App.Answer(f, DialogResult.Cancel)));
+                           f => f is ManageApt && App.Answer(opened = f, DialogResult.Cancel));
                 App.Click(main, "menu_Open");
                 Assert.Equal(new[] { main.msgAr[2] + " \r\n" + main.msgAr[3] }, App.Messages);
-                Assert.True(opened);
+                Assert.True(opened.IsDisposed);
             });
         }
 

@@ -26,7 +26,8 @@ namespace IC_Manager_Ver_2.Tests
             }, main => TestDb.Exec(App.DbCon("icmv2.db"), "insert into apt(aName) values(@p0)", "さくら荘"));
         }
 
-        // A wrong password is refused with msgAr[30] and the login stays open until cancelled.
+        // A wrong password is refused with msgAr[30] and the login stays open until cancelled,
+        // then it is disposed.
         [Fact]
         public void WrongPasswordDoesNotGetPastLogin()
         {
@@ -41,6 +42,7 @@ namespace IC_Manager_Ver_2.Tests
                            f => f == login && App.Answer(f, DialogResult.Cancel));
                 main.Show();
                 Assert.Equal(DialogResult.Cancel, login.DialogResult);
+                Assert.True(login.IsDisposed);
                 Assert.Equal(new[] { main.msgAr[30] }, App.Messages);
                 main.Dispose();
             });
