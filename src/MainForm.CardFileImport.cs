@@ -116,6 +116,7 @@ namespace IC_Manager_Ver_2 {
                 pis.Dispose();
 
                 ICMV2DataSet.lockRow t_Row = mDB.lock_GetLockOne(lid);
+                String t_apt = t_Row.aID.ToString();
                 t_Row.Delete();
 
                 lockTableAdapter lockA1 = new lockTableAdapter();
@@ -123,14 +124,6 @@ namespace IC_Manager_Ver_2 {
                 lockA1.Dispose();
 
                 //リストビュー項目更新
-                String t_apt = "";
-                for (int i = 0; i < icl_list_Apt.Items.Count; i++)
-                {
-                    if (icl_list_Apt.Items[i].Selected == true)
-                    {
-                        t_apt = icl_list_Apt.Items[i].Name;
-                    }
-                }
                 icl_lockListShow(t_apt);
 
                 // All selection IDs are reset so the display no longer refers to the deleted lock

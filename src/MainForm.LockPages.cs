@@ -103,19 +103,14 @@ public partial class MainForm : Form
             // The lock row is deleted last, after the SQL deletes of its events and pads have
             // committed.
             MGMV2DataSet.t_lockRow MLR = mDB.ml_getMLRow(mlCode);
+            // The lock's building is kept so its lock list can be rebuilt, whether or not the
+            // building is still selected.
+            string aID = MLR.lock_apt.ToString();
             MLR.Delete();
             MGMV2DataSetTableAdapters.t_lockTableAdapter MLA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
             MLA.Update(MLR);
             MLA.Dispose();
 
-            // The selected building's key (its aID) is collected so the lock list can be rebuilt
-            // for the same building; with nothing selected the key stays empty.
-            string aID ="";
-            for (int i = 0; i < dc_list_apt.Items.Count; i++)
-            {
-                if (dc_list_apt.Items[i].Selected)
-                    aID = dc_list_apt.Items[i].Name;
-            }
             dc_lockListShow(aID);
 
             // Selections are cleared before dc_lockDisplay so it takes its code 0 branch and
@@ -358,17 +353,11 @@ public partial class MainForm : Form
             PADA.Dispose();
 
             MGMV2DataSet.t_lockRow MLR = mDB.ml_getMLRow(mlCode);
+            string aID = MLR.lock_apt.ToString();
             MLR.Delete();
             MGMV2DataSetTableAdapters.t_lockTableAdapter MLA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
             MLA.Update(MLR);
             MLA.Dispose();
-
-            string aID = "";
-            for (int i = 0; i < ml_list_apt.Items.Count; i++)
-            {
-                if (ml_list_apt.Items[i].Selected)
-                    aID = ml_list_apt.Items[i].Name;
-            }
 
             ml_lockListShow(aID);
 
@@ -566,17 +555,11 @@ public partial class MainForm : Form
             PADA.Dispose();
 
             MGMV2DataSet.t_lockRow MLR = mDB.ml_getMLRow(mlCode);
+            string aID = MLR.lock_apt.ToString();
             MLR.Delete();
             MGMV2DataSetTableAdapters.t_lockTableAdapter MLA = new MGMV2DataSetTableAdapters.t_lockTableAdapter();
             MLA.Update(MLR);
             MLA.Dispose();
-
-            string aID = "";
-            for (int i = 0; i < jr_list_apt.Items.Count; i++)
-            {
-                if (jr_list_apt.Items[i].Selected)
-                    aID = jr_list_apt.Items[i].Name;
-            }
 
             jr_lockListShow(aID);
 

@@ -604,7 +604,7 @@ namespace IC_Manager_Ver_2
         private void icl_lockListShow(string aID) {
             icl_list_icLock.Items.Clear();
             icl_list_padi.Items.Clear();
-            // The list item key is the aID string, so it always parses. Selecting a building
+            // Callers pass a building ID as a string, so it always parses. Selecting a building
             // clears the lock, pad and user-list selections below it.
             int id = Convert.ToInt32(aID);
             this.nowInfo.apt = id;

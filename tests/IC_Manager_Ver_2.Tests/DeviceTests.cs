@@ -113,8 +113,9 @@ namespace IC_Manager_Ver_2.Tests
             return App.Later(f, App.Field<Button>(f, "btn_OK").PerformClick);
         }
 
-        // New lock through InputSN; the same serial again gives msgAr[59]; save lock; delete the
-        // lock after the confirmation takes its links, events and storage units with it.
+        // New lock through InputSN; the same serial again gives msgAr[59]; save lock; back from
+        // another page, delete the lock after the confirmation takes its links, events and
+        // storage units with it.
         [Theory, InlineData("ml", 0), InlineData("jr", 1)]
         public void NewSaveAndDeleteLock(string p, int type)
         {
@@ -132,6 +133,8 @@ namespace IC_Manager_Ver_2.Tests
 
                 Pick(m, p + "_list_room", "1001");
                 App.Click(m, p + "_btn_save");
+                App.Click(m, "menu_Entrance");
+                App.Click(m, "menu_" + p);
                 App.Expect(Yes);
                 App.Click(m, p + "_btn_delml");
                 Assert.Equal(new[] { "1002" }, F<ListView>(m, p + "_list_room").Items.Cast<ListViewItem>().Select(i => i.Text));
@@ -311,8 +314,8 @@ namespace IC_Manager_Ver_2.Tests
             }, m => Seed(2));
         }
 
-        // DC: delete a storage unit (none selected gives msgAr[4]), then the device itself after
-        // the confirmation, with its events and storage units.
+        // DC: delete a storage unit (none selected gives msgAr[4]), then, back from another page,
+        // the device itself after the confirmation, with its events and storage units.
         [Fact]
         public void DcDeleteStorageUnitAndDevice()
         {
@@ -329,6 +332,8 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { Idm2 }, Column(m, "dce_grid", 2));
                 Assert.Equal("2/2", Db(PadsAndEvents));
 
+                App.Click(m, "menu_Entrance");
+                App.Click(m, "menu_dc");
                 App.Expect(Yes);
                 App.Click(m, "dc_btn_Delete");
                 Assert.Equal(0, F<ListView>(m, "dc_list_sn").Items.Count);

@@ -58,8 +58,9 @@ namespace IC_Manager_Ver_2.Tests
             });
         }
 
-        // New lock through InputSN (a serial already in the building gives msgAr[59]), save, and
-        // delete after the confirmation with its links, events and storage units.
+        // New lock through InputSN (a serial already in the building gives msgAr[59]), save, and,
+        // back from another page, delete after the confirmation with its links, events and
+        // storage units.
         [Fact]
         public void LockIsAddedSavedAndDeleted()
         {
@@ -80,6 +81,8 @@ namespace IC_Manager_Ver_2.Tests
                 Assert.Equal(new[] { "00123", "00456" }, Ui.Items(main, "icl_list_icLock"));
                 Ui.Select(main, "icl_list_icLock", "00123");
                 App.Click(main, "icl_btn_SaveLock");
+                App.Click(main, "menu_Entrance");
+                App.Click(main, "menu_IC_LOCK");
                 Ui.Reply(DialogResult.Yes);
                 App.Click(main, "icl_btn_DeleteLock");
                 Assert.Equal(new[] { main.msgAr[59], main.msgAr[8] + "\r\n" + main.msgAr[7] }, App.Messages);
